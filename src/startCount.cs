@@ -1,0 +1,8 @@
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using System.Xml.Serialization;
+using System.ComponentModel;
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.3038")]
+public delegate void startCountCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
