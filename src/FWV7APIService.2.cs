@@ -61,11 +61,11 @@ public partial class FWV7APIService : System.Web.Services.Protocols.SoapHttpClie
     private void OnfwrepcolmpOperationCompleted(object arg) {
         // If no handler is attached, the outcome is discarded, including any error, and nothing
         // reports it.
-        if ((this.am != null)) {
+        if ((this.fwrepcolmpCompleted != null)) {
             // Results may be null when Error is set or the call was cancelled. Error, Cancelled
             // and UserState are passed on unchanged so the event arguments can report them.
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.am(this, new fwrepcolmpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.fwrepcolmpCompleted(this, new fwrepcolmpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -131,9 +131,9 @@ public partial class FWV7APIService : System.Web.Services.Protocols.SoapHttpClie
     
     private void OnfwrepdelmpOperationCompleted(object arg) {
         // When no handler is attached, the result and any error are discarded.
-        if ((this.an != null)) {
+        if ((this.fwrepdelmpCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.an(this, new fwrepdelmpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.fwrepdelmpCompleted(this, new fwrepdelmpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -187,9 +187,9 @@ public partial class FWV7APIService : System.Web.Services.Protocols.SoapHttpClie
     }
     
     private void OnfwrfstrackOperationCompleted(object arg) {
-        if ((this.ao != null)) {
+        if ((this.fwrfstrackCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ao(this, new fwrfstrackCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.fwrfstrackCompleted(this, new fwrfstrackCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -240,9 +240,9 @@ public partial class FWV7APIService : System.Web.Services.Protocols.SoapHttpClie
     
     private void OnfwsetchscpOperationCompleted(object arg) {
         // A completion without a handler is dropped, including any error.
-        if ((this.ap != null)) {
+        if ((this.fwsetchscpCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ap(this, new fwsetchscpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.fwsetchscpCompleted(this, new fwsetchscpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -291,9 +291,9 @@ public partial class FWV7APIService : System.Web.Services.Protocols.SoapHttpClie
     }
     
     private void OnfwsetuplfpOperationCompleted(object arg) {
-        if ((this.aq != null)) {
+        if ((this.fwsetuplfpCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.aq(this, new fwsetuplfpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.fwsetuplfpCompleted(this, new fwsetuplfpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -343,9 +343,9 @@ public partial class FWV7APIService : System.Web.Services.Protocols.SoapHttpClie
     
     private void OnfwsrauthrejOperationCompleted(object arg) {
         // Without an attached handler, the outcome is lost.
-        if ((this.ar != null)) {
+        if ((this.fwsrauthrejCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ar(this, new fwsrauthrejCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.fwsrauthrejCompleted(this, new fwsrauthrejCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -394,9 +394,9 @@ public partial class FWV7APIService : System.Web.Services.Protocols.SoapHttpClie
     
     private void OnfwsrmaintOperationCompleted(object arg) {
         // The outcome is discarded when no handler is attached.
-        if ((this.at != null)) {
+        if ((this.fwsrmaintCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.at(this, new fwsrmaintCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.fwsrmaintCompleted(this, new fwsrmaintCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -439,9 +439,9 @@ public partial class FWV7APIService : System.Web.Services.Protocols.SoapHttpClie
     private void OnfwtwbrmrtvOperationCompleted(object arg) {
         // As with the other operations, a completion without an attached handler is dropped
         // silently.
-        if ((this.au != null)) {
+        if ((this.fwtwbrmrtvCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.au(this, new fwtwbrmrtvCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.fwtwbrmrtvCompleted(this, new fwtwbrmrtvCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -489,9 +489,9 @@ public partial class FWV7APIService : System.Web.Services.Protocols.SoapHttpClie
     
     private void OnfwWaybillPODOperationCompleted(object arg) {
         // When no handler is attached, the completion is ignored.
-        if ((this.av != null)) {
+        if ((this.fwWaybillPODCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.av(this, new fwWaybillPODCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.fwWaybillPODCompleted(this, new fwWaybillPODCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -540,9 +540,9 @@ public partial class FWV7APIService : System.Web.Services.Protocols.SoapHttpClie
     
     private void OnfwwbsPODOperationCompleted(object arg) {
         // A completion without a handler is not reported anywhere.
-        if ((this.aw != null)) {
+        if ((this.fwwbsPODCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.aw(this, new fwwbsPODCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.fwwbsPODCompleted(this, new fwwbsPODCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -592,9 +592,9 @@ public partial class FWV7APIService : System.Web.Services.Protocols.SoapHttpClie
     
     private void Onfwwbget_driverOperationCompleted(object arg) {
         // The result is dropped if nothing is attached.
-        if ((this.ax != null)) {
+        if ((this.fwwbget_driverCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ax(this, new fwwbget_driverCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.fwwbget_driverCompleted(this, new fwwbget_driverCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     

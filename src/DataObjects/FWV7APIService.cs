@@ -1,4 +1,3 @@
-namespace DataObjects {
     using System.Web.Services;
     using System.ComponentModel;
     using System.Web.Services.Protocols;
@@ -35,14 +34,14 @@ namespace DataObjects {
         /// results, and any error in them, are discarded.
         /// </summary>
         private void OnfwwbslkupsOperationCompleted(object arg) {
-            if ((this.bv != null)) {
+            if ((this.fwwbslkupsCompleted != null)) {
                 // The cast relies on InvokeAsync always handing an InvokeCompletedEventArgs to
                 // this callback. Results has the same layout as the array from the blocking call.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error, Cancelled and UserState are passed through unchanged. The caller must
                 // check Error before reading any result, since the results of a failed call are
                 // not usable.
-                this.bv(this, new fwwbslkupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbslkupsCompleted(this, new fwwbslkupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -111,9 +110,9 @@ namespace DataObjects {
         }
         
         private void OnfwwbslkuptOperationCompleted(object arg) {
-            if ((this.bw != null)) {
+            if ((this.fwwbslkuptCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bw(this, new fwwbslkuptCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbslkuptCompleted(this, new fwwbslkuptCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -161,10 +160,10 @@ namespace DataObjects {
         }
         
         private void OnfwwbsnucccOperationCompleted(object arg) {
-            if ((this.bx != null)) {
+            if ((this.fwwbsnucccCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // This hands the three-entry results array to the event-args wrapper unchanged.
-                this.bx(this, new fwwbsnucccCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsnucccCompleted(this, new fwwbsnucccCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -212,9 +211,9 @@ namespace DataObjects {
         }
         
         private void OnfwwbsnucgcOperationCompleted(object arg) {
-            if ((this.bz != null)) {
+            if ((this.fwwbsnucgcCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bz(this, new fwwbsnucgcCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsnucgcCompleted(this, new fwwbsnucgcCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -262,9 +261,9 @@ namespace DataObjects {
         }
         
         private void OnfwwbsnucgqOperationCompleted(object arg) {
-            if ((this.ca != null)) {
+            if ((this.fwwbsnucgqCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ca(this, new fwwbsnucgqCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsnucgqCompleted(this, new fwwbsnucgqCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -312,9 +311,9 @@ namespace DataObjects {
         }
         
         private void OnfwwbsnucgsOperationCompleted(object arg) {
-            if ((this.cb != null)) {
+            if ((this.fwwbsnucgsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cb(this, new fwwbsnucgsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsnucgsCompleted(this, new fwwbsnucgsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -370,9 +369,9 @@ namespace DataObjects {
         /// order as the blocking call.
         /// </summary>
         private void OnfwwbspickautOperationCompleted(object arg) {
-            if ((this.cc != null)) {
+            if ((this.fwwbspickautCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cc(this, new fwwbspickautCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbspickautCompleted(this, new fwwbspickautCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -410,9 +409,9 @@ namespace DataObjects {
         
         private void OnfwwbsplippOperationCompleted(object arg) {
             // When cd is null, the completion of this call is dropped.
-            if ((this.cd != null)) {
+            if ((this.fwwbsplippCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cd(this, new fwwbsplippCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsplippCompleted(this, new fwwbsplippCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -462,9 +461,9 @@ namespace DataObjects {
         }
         
         private void OnfwwbsrefupdOperationCompleted(object arg) {
-            if ((this.ce != null)) {
+            if ((this.fwwbsrefupdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ce(this, new fwwbsrefupdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsrefupdCompleted(this, new fwwbsrefupdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -518,11 +517,11 @@ namespace DataObjects {
         }
         
         private void OnfwwbsrfscqOperationCompleted(object arg) {
-            if ((this.cf != null)) {
+            if ((this.fwwbsrfscqCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The results come with data at 1 and error at 2. If the call failed or was
                 // cancelled, only Error and Cancelled can be relied on.
-                this.cf(this, new fwwbsrfscqCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsrfscqCompleted(this, new fwwbsrfscqCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -573,9 +572,9 @@ namespace DataObjects {
         }
         
         private void OnfwwbsscacpOperationCompleted(object arg) {
-            if ((this.cg != null)) {
+            if ((this.fwwbsscacpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cg(this, new fwwbsscacpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsscacpCompleted(this, new fwwbsscacpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -627,4 +626,4 @@ namespace DataObjects {
                         pcCostCentreCode}, this.fwwbsstorgOperationCompleted, userState);
         }
     }
-}
+

@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace DataObjects2 {
     using System.Web.Services;
     using System.ComponentModel;
     using System.Web.Services.Protocols;
@@ -229,6 +228,6 @@ namespace DataObjects2 {
             return this.BeginInvoke("fwdhlwbcol", new object[0], callback, asyncState);
         }
     }
-}
+
 
 #pragma warning restore 1591

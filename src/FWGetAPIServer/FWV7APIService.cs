@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace FWGetAPIServer {
     public partial class FWV7APIService : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
         /// <summary>
@@ -33,7 +32,7 @@ namespace FWGetAPIServer {
         private void OnfwgetsuplpOperationCompleted(object arg) {
             // When ac is null, the completed call's results, error and cancelled flag go nowhere.
             // No event is raised and nothing is rethrown.
-            if ((this.ac != null)) {
+            if ((this.fwgetsuplpCompleted != null)) {
                 // InvokeAsync delivers this callback through the SynchronizationContext captured
                 // when the call started. A handler therefore runs on that context, such as a UI
                 // thread, and not on the thread that did the network work.
@@ -41,7 +40,7 @@ namespace FWGetAPIServer {
                 // Results, Error and Cancelled are passed on exactly as they arrived. When Error
                 // is set or Cancelled is true, the results may be absent, so handlers have to
                 // check those first.
-                this.ac(this, new fwgetsuplpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwgetsuplpCompleted(this, new fwgetsuplpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -118,9 +117,9 @@ namespace FWGetAPIServer {
         private void OnfwgetuplfpOperationCompleted(object arg) {
             // The same rule as the other completion handlers applies: with ad null, the outcome is
             // dropped.
-            if ((this.ad != null)) {
+            if ((this.fwgetuplfpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ad(this, new fwgetuplfpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwgetuplfpCompleted(this, new fwgetuplfpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -218,9 +217,9 @@ namespace FWGetAPIServer {
         
         private void OnfwgetwbchpOperationCompleted(object arg) {
             // If ae is null, the result of fwgetwbchpAsync is discarded.
-            if ((this.ae != null)) {
+            if ((this.fwgetwbchpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ae(this, new fwgetwbchpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwgetwbchpCompleted(this, new fwgetwbchpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -274,9 +273,9 @@ namespace FWGetAPIServer {
         
         private void OnfwgetwblwpOperationCompleted(object arg) {
             // If af is null, the outcome of fwgetwblwpAsync is discarded.
-            if ((this.af != null)) {
+            if ((this.fwgetwblwpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.af(this, new fwgetwblwpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwgetwblwpCompleted(this, new fwgetwblwpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -336,9 +335,9 @@ namespace FWGetAPIServer {
         
         private void OnfwgtcolmnfOperationCompleted(object arg) {
             // If ag is null, the outcome of fwgtcolmnfAsync is discarded.
-            if ((this.ag != null)) {
+            if ((this.fwgtcolmnfCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ag(this, new fwgtcolmnfCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwgtcolmnfCompleted(this, new fwgtcolmnfCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -400,9 +399,9 @@ namespace FWGetAPIServer {
         
         private void OnfwgtcolmnsOperationCompleted(object arg) {
             // If ah is null, the outcome of fwgtcolmnsAsync is discarded.
-            if ((this.ah != null)) {
+            if ((this.fwgtcolmnsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ah(this, new fwgtcolmnsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwgtcolmnsCompleted(this, new fwgtcolmnsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -450,9 +449,9 @@ namespace FWGetAPIServer {
         
         private void OnfwmcntlkupOperationCompleted(object arg) {
             // If ai is null, the outcome of fwmcntlkupAsync is discarded.
-            if ((this.ai != null)) {
+            if ((this.fwmcntlkupCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ai(this, new fwmcntlkupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwmcntlkupCompleted(this, new fwmcntlkupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -500,9 +499,9 @@ namespace FWGetAPIServer {
         
         private void OnfwmreslkupOperationCompleted(object arg) {
             // If aj is null, the outcome of fwmreslkupAsync is discarded.
-            if ((this.aj != null)) {
+            if ((this.fwmreslkupCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aj(this, new fwmreslkupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwmreslkupCompleted(this, new fwmreslkupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -553,9 +552,9 @@ namespace FWGetAPIServer {
         
         private void OnfwpodimpwsOperationCompleted(object arg) {
             // If ak is null, the outcome of fwpodimpwsAsync is discarded.
-            if ((this.ak != null)) {
+            if ((this.fwpodimpwsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ak(this, new fwpodimpwsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwpodimpwsCompleted(this, new fwpodimpwsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -606,9 +605,9 @@ namespace FWGetAPIServer {
         
         private void OnfwqrywblspOperationCompleted(object arg) {
             // If al is null, the outcome of fwqrywblspAsync is discarded.
-            if ((this.al != null)) {
+            if ((this.fwqrywblspCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.al(this, new fwqrywblspCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwqrywblspCompleted(this, new fwqrywblspCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -629,6 +628,6 @@ namespace FWGetAPIServer {
             return ((string)(results[0]));
         }
     }
-}
+
 
 #pragma warning restore 1591

@@ -1,4 +1,3 @@
-namespace Facade {
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System;
@@ -7,10 +6,6 @@ namespace Facade {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.3038")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="FWV7APIObj", Namespace="urn:v7:za.co.dovetail.FWV7API")]
     public partial class FWV7APIService : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
         /// <remarks/>
@@ -38,9 +33,9 @@ namespace Facade {
         }
         
         private void OnfwwscredelOperationCompleted(object arg) {
-            if ((this.cs != null)) {
+            if ((this.fwwscredelCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cs(this, new fwwscredelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwscredelCompleted(this, new fwwscredelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -88,9 +83,9 @@ namespace Facade {
         }
         
         private void OnfwwsdbrdelOperationCompleted(object arg) {
-            if ((this.ct != null)) {
+            if ((this.fwwsdbrdelCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ct(this, new fwwsdbrdelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwsdbrdelCompleted(this, new fwwsdbrdelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -138,9 +133,9 @@ namespace Facade {
         }
         
         private void OnfwwsdebdelOperationCompleted(object arg) {
-            if ((this.cu != null)) {
+            if ((this.fwwsdebdelCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cu(this, new fwwsdebdelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwsdebdelCompleted(this, new fwwsdebdelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -188,9 +183,9 @@ namespace Facade {
         }
         
         private void OnfwwsdeblnhOperationCompleted(object arg) {
-            if ((this.cv != null)) {
+            if ((this.fwwsdeblnhCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cv(this, new fwwsdeblnhCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwsdeblnhCompleted(this, new fwwsdeblnhCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -246,9 +241,9 @@ namespace Facade {
         }
         
         private void OnfwwsmanexpOperationCompleted(object arg) {
-            if ((this.cw != null)) {
+            if ((this.fwwsmanexpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cw(this, new fwwsmanexpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwsmanexpCompleted(this, new fwwsmanexpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -298,9 +293,9 @@ namespace Facade {
         }
         
         private void OnfwwsmansexpOperationCompleted(object arg) {
-            if ((this.cx != null)) {
+            if ((this.fwwsmansexpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cx(this, new fwwsmansexpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwsmansexpCompleted(this, new fwwsmansexpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -347,9 +342,9 @@ namespace Facade {
         }
         
         private void OnfwwspbrnchOperationCompleted(object arg) {
-            if ((this.cy != null)) {
+            if ((this.fwwspbrnchCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cy(this, new fwwspbrnchCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwspbrnchCompleted(this, new fwwspbrnchCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -400,9 +395,9 @@ namespace Facade {
         }
         
         private void OnfwwspstatOperationCompleted(object arg) {
-            if ((this.cz != null)) {
+            if ((this.fwwspstatCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cz(this, new fwwspstatCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwspstatCompleted(this, new fwwspstatCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -461,9 +456,9 @@ namespace Facade {
         }
         
         private void OnfwwsptripOperationCompleted(object arg) {
-            if ((this.da != null)) {
+            if ((this.fwwsptripCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.da(this, new fwwsptripCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwsptripCompleted(this, new fwwsptripCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -510,9 +505,9 @@ namespace Facade {
         }
         
         private void OnfwGetDeliveryManifestOperationCompleted(object arg) {
-            if ((this.db != null)) {
+            if ((this.fwGetDeliveryManifestCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.db(this, new fwGetDeliveryManifestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwGetDeliveryManifestCompleted(this, new fwGetDeliveryManifestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -549,9 +544,9 @@ namespace Facade {
         }
         
         private void OnfwwbspingOperationCompleted(object arg) {
-            if ((this.dc != null)) {
+            if ((this.fwwbspingCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dc(this, new fwwbspingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbspingCompleted(this, new fwwbspingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -576,4 +571,4 @@ namespace Facade {
                         pcDataFile}, callback, asyncState);
         }
     }
-}
+

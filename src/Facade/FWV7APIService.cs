@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace Facade {
     using System;
 using System.Web.Services;
     using System.Xml.Serialization;
@@ -47,11 +46,11 @@ using System.Web.Services;
         private void OnfwdhlwbcolOperationCompleted(object arg) {
             // If h is null when the call completes, the outcome is dropped silently. This includes
             // any error, since nothing else observes it.
-            if ((this.h != null)) {
+            if ((this.fwdhlwbcolCompleted != null)) {
                 // InvokeCompletedEventArgs carries either Results or Error. When Error or
                 // Cancelled is set, Results must not be relied on.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.h(this, new fwdhlwbcolCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwdhlwbcolCompleted(this, new fwdhlwbcolCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -95,9 +94,9 @@ using System.Web.Services;
         /// When i is null, a completed call, including a failed one, produces no notification.
         /// </summary>
         private void Onfwloadsh2pOperationCompleted(object arg) {
-            if ((this.i != null)) {
+            if ((this.fwloadsh2pCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.i(this, new fwloadsh2pCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwloadsh2pCompleted(this, new fwloadsh2pCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -163,9 +162,9 @@ using System.Web.Services;
         private void OnfwloadshppOperationCompleted(object arg) {
             // If j is null, the reply is discarded after it has been fully received and
             // deserialized.
-            if ((this.j != null)) {
+            if ((this.fwloadshppCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.j(this, new fwloadshppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwloadshppCompleted(this, new fwloadshppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -217,9 +216,9 @@ using System.Web.Services;
         
         private void OnfwqryshpdpOperationCompleted(object arg) {
             // When k is null, the query's outcome, including any error, is not surfaced.
-            if ((this.k != null)) {
+            if ((this.fwqryshpdpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.k(this, new fwqryshpdpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwqryshpdpCompleted(this, new fwqryshpdpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -279,9 +278,9 @@ using System.Web.Services;
         
         private void OnfwqryshpspOperationCompleted(object arg) {
             // If l is null, the completed call is not reported to anyone.
-            if ((this.l != null)) {
+            if ((this.fwqryshpspCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.l(this, new fwqryshpspCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwqryshpspCompleted(this, new fwqryshpspCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -316,9 +315,9 @@ using System.Web.Services;
         
         private void OnfwtcmintfpOperationCompleted(object arg) {
             // If m is null, the outcome of this call goes unobserved.
-            if ((this.m != null)) {
+            if ((this.fwtcmintfpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.m(this, new fwtcmintfpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwtcmintfpCompleted(this, new fwtcmintfpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -369,9 +368,9 @@ using System.Web.Services;
         
         private void OnfwwbscnfupOperationCompleted(object arg) {
             // When n is null, the confirmation result is dropped.
-            if ((this.n != null)) {
+            if ((this.fwwbscnfupCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.n(this, new fwwbscnfupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbscnfupCompleted(this, new fwwbscnfupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -438,9 +437,9 @@ using System.Web.Services;
         
         private void OnfwwbsgettmOperationCompleted(object arg) {
             // If o is null, the manifest reply is discarded, along with any error.
-            if ((this.o != null)) {
+            if ((this.fwwbsgettmCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.o(this, new fwwbsgettmCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsgettmCompleted(this, new fwwbsgettmCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -496,9 +495,9 @@ using System.Web.Services;
         
         private void OnfwwbsrepepOperationCompleted(object arg) {
             // When p is null, the report outcome is not delivered.
-            if ((this.p != null)) {
+            if ((this.fwwbsrepepCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.p(this, new fwwbsrepepCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsrepepCompleted(this, new fwwbsrepepCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -545,9 +544,9 @@ using System.Web.Services;
         
         private void OnfwxmlwblwpOperationCompleted(object arg) {
             // When q is null, the tracking reply is not reported.
-            if ((this.q != null)) {
+            if ((this.fwxmlwblwpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.q(this, new fwxmlwblwpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwxmlwblwpCompleted(this, new fwxmlwblwpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -596,9 +595,9 @@ using System.Web.Services;
         
         private void Onfw3peventOperationCompleted(object arg) {
             // If r is null, the event submission's outcome is dropped.
-            if ((this.r != null)) {
+            if ((this.fw3peventCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.r(this, new fw3peventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fw3peventCompleted(this, new fw3peventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -653,4 +652,4 @@ using System.Web.Services;
         }
 
     }
-}
+

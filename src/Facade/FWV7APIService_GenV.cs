@@ -1,4 +1,3 @@
-namespace Facade {
     using System.Xml.Serialization;
     using System;
     using System.Web.Services.Protocols;
@@ -14,9 +13,9 @@ namespace Facade {
         /// unchanged.
         /// </summary>
         private void Onfwwbget_routeOperationCompleted(object arg) {
-            if ((this.ay != null)) {
+            if ((this.fwwbget_routeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ay(this, new fwwbget_routeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbget_routeCompleted(this, new fwwbget_routeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -102,9 +101,9 @@ namespace Facade {
         /// synchronous call.
         /// </summary>
         private void Onfwwbget_subcontractorOperationCompleted(object arg) {
-            if ((this.az != null)) {
+            if ((this.fwwbget_subcontractorCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.az(this, new fwwbget_subcontractorCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbget_subcontractorCompleted(this, new fwwbget_subcontractorCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -155,9 +154,9 @@ namespace Facade {
         /// thrown.
         /// </summary>
         private void Onfwwbget_vehicleOperationCompleted(object arg) {
-            if ((this.ba != null)) {
+            if ((this.fwwbget_vehicleCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ba(this, new fwwbget_vehicleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbget_vehicleCompleted(this, new fwwbget_vehicleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -226,9 +225,9 @@ namespace Facade {
         /// synchronous order.
         /// </summary>
         private void OnfwwblrevcpOperationCompleted(object arg) {
-            if ((this.bb != null)) {
+            if ((this.fwwblrevcpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bb(this, new fwwblrevcpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwblrevcpCompleted(this, new fwwblrevcpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -277,9 +276,9 @@ namespace Facade {
         /// Nothing is raised when bc is null, and the reply is then lost.
         /// </summary>
         private void OnfwwbsaddinfOperationCompleted(object arg) {
-            if ((this.bc != null)) {
+            if ((this.fwwbsaddinfCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bc(this, new fwwbsaddinfCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsaddinfCompleted(this, new fwwbsaddinfCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -329,9 +328,9 @@ namespace Facade {
         /// Nothing is raised when bd is null, and the reply is then lost.
         /// </summary>
         private void OnfwwbsallcoOperationCompleted(object arg) {
-            if ((this.bd != null)) {
+            if ((this.fwwbsallcoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bd(this, new fwwbsallcoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsallcoCompleted(this, new fwwbsallcoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -386,9 +385,9 @@ namespace Facade {
         /// Nothing is raised when be is null. Results carries two entries for this call.
         /// </summary>
         private void OnfwwbsbasedataOperationCompleted(object arg) {
-            if ((this.be != null)) {
+            if ((this.fwwbsbasedataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.be(this, new fwwbsbasedataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsbasedataCompleted(this, new fwwbsbasedataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -444,9 +443,9 @@ namespace Facade {
         /// unreported.
         /// </summary>
         private void OnfwwbschpswOperationCompleted(object arg) {
-            if ((this.bf != null)) {
+            if ((this.fwwbschpswCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bf(this, new fwwbschpswCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbschpswCompleted(this, new fwwbschpswCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -495,9 +494,9 @@ namespace Facade {
         /// Nothing is raised when bg is null, and the reply is then lost.
         /// </summary>
         private void OnfwwbscldelOperationCompleted(object arg) {
-            if ((this.bg != null)) {
+            if ((this.fwwbscldelCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bg(this, new fwwbscldelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbscldelCompleted(this, new fwwbscldelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -546,9 +545,9 @@ namespace Facade {
         /// Nothing is raised when bh is null, and the reply is then lost.
         /// </summary>
         private void OnfwwbscolrqOperationCompleted(object arg) {
-            if ((this.bh != null)) {
+            if ((this.fwwbscolrqCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bh(this, new fwwbscolrqCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbscolrqCompleted(this, new fwwbscolrqCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -599,9 +598,9 @@ namespace Facade {
         /// Nothing is raised when bi is null. Results carries two entries for this call.
         /// </summary>
         private void OnfwwbscostcOperationCompleted(object arg) {
-            if ((this.bi != null)) {
+            if ((this.fwwbscostcCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bi(this, new fwwbscostcCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbscostcCompleted(this, new fwwbscostcCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -640,4 +639,4 @@ namespace Facade {
             this.fwwbscstcgAsync(pcUserLoginId, pcUserPassword, pcProfitCentreCode, null);
         }
     }
-}
+

@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace Facade.WBServices {
     using System;
     using System.Web.Services;
     using System.Web.Services.Protocols;
@@ -15,12 +14,12 @@ namespace Facade.WBServices {
         /// moment, the outcome is dropped without notice, including any error or cancellation.
         /// </summary>
         private void OnfwwbsstorgOperationCompleted(object arg) {
-            if ((this.ch != null)) {
+            if ((this.fwwbsstorgCompleted != null)) {
                 // The cast holds because InvokeAsync always gives its callback an
                 // InvokeCompletedEventArgs. Results, Error, Cancelled and UserState are passed on
                 // unchanged.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ch(this, new fwwbsstorgCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsstorgCompleted(this, new fwwbsstorgCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -96,9 +95,9 @@ namespace Facade.WBServices {
         /// Same pattern as the handler above, reading ci. A null ci drops the result and any error.
         /// </summary>
         private void OnfwwbsstorlOperationCompleted(object arg) {
-            if ((this.ci != null)) {
+            if ((this.fwwbsstorlCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ci(this, new fwwbsstorlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsstorlCompleted(this, new fwwbsstorlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -158,9 +157,9 @@ namespace Facade.WBServices {
         /// Uses cj. If it is null when the call completes, the return file and any error are lost.
         /// </summary>
         private void OnfwwbsswadOperationCompleted(object arg) {
-            if ((this.cj != null)) {
+            if ((this.fwwbsswadCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cj(this, new fwwbsswadCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsswadCompleted(this, new fwwbsswadCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -215,9 +214,9 @@ namespace Facade.WBServices {
         
         private void OnfwwbstmdebrfOperationCompleted(object arg) {
             // Uses ck. A null ck drops the reply and any error.
-            if ((this.ck != null)) {
+            if ((this.fwwbstmdebrfCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ck(this, new fwwbstmdebrfCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbstmdebrfCompleted(this, new fwwbstmdebrfCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -274,9 +273,9 @@ namespace Facade.WBServices {
         
         private void OnfwwbstrdetOperationCompleted(object arg) {
             // Uses cl. A null cl drops the looked-up request and any error.
-            if ((this.cl != null)) {
+            if ((this.fwwbstrdetCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cl(this, new fwwbstrdetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbstrdetCompleted(this, new fwwbstrdetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -347,9 +346,9 @@ namespace Facade.WBServices {
         
         private void OnfwwbstrlkupOperationCompleted(object arg) {
             // Uses cm. A null cm drops the lookup result.
-            if ((this.cm != null)) {
+            if ((this.fwwbstrlkupCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cm(this, new fwwbstrlkupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbstrlkupCompleted(this, new fwwbstrlkupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -404,9 +403,9 @@ namespace Facade.WBServices {
         
         private void OnfwwbstrmaintOperationCompleted(object arg) {
             // Uses cn. A null cn drops the reply and any error.
-            if ((this.cn != null)) {
+            if ((this.fwwbstrmaintCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cn(this, new fwwbstrmaintCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbstrmaintCompleted(this, new fwwbstrmaintCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -461,9 +460,9 @@ namespace Facade.WBServices {
         
         private void OnfwwbstrtandtOperationCompleted(object arg) {
             // Uses co. A null co drops the tracking data.
-            if ((this.co != null)) {
+            if ((this.fwwbstrtandtCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.co(this, new fwwbstrtandtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbstrtandtCompleted(this, new fwwbstrtandtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -518,9 +517,9 @@ namespace Facade.WBServices {
         
         private void OnfwwexmanOperationCompleted(object arg) {
             // Uses cp. A null cp drops the manifest details.
-            if ((this.cp != null)) {
+            if ((this.fwwexmanCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cp(this, new fwwexmanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwexmanCompleted(this, new fwwexmanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -575,9 +574,9 @@ namespace Facade.WBServices {
         
         private void OnfwwscolmanOperationCompleted(object arg) {
             // Uses cq. A null cq drops the built manifest and any error.
-            if ((this.cq != null)) {
+            if ((this.fwwscolmanCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cq(this, new fwwscolmanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwscolmanCompleted(this, new fwwscolmanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -629,9 +628,9 @@ namespace Facade.WBServices {
         
         private void OnfwwscomdelOperationCompleted(object arg) {
             // Uses cr. A null cr drops the result and any error.
-            if ((this.cr != null)) {
+            if ((this.fwwscomdelCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cr(this, new fwwscomdelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwscomdelCompleted(this, new fwwscomdelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -660,6 +659,6 @@ namespace Facade.WBServices {
                         pcInData}, callback, asyncState);
         }
     }
-}
+
 
 #pragma warning restore 1591

@@ -1,4 +1,3 @@
-namespace DraroRo.FoxWatch.FWV7API {
     using System;
     using System.Web.Services;
     using System.Web.Services.Protocols;
@@ -15,14 +14,14 @@ namespace DraroRo.FoxWatch.FWV7API {
         private void OnfwdebcolifOperationCompleted(object arg) {
             // When s is null, no completion args are built and the outcome of this call, including
             // any error, goes unobserved.
-            if ((this.s != null)) {
+            if ((this.fwdebcolifCompleted != null)) {
                 // This cast holds because InvokeAsync always hands an InvokeCompletedEventArgs to
                 // the callback registered with it.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error and Cancelled are passed on together and nothing is thrown here.
                 // Results can be null after a failure or cancellation, so Error and Cancelled
                 // decide whether the outcome is usable.
-                this.s(this, new fwdebcolifCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwdebcolifCompleted(this, new fwdebcolifCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -96,9 +95,9 @@ namespace DraroRo.FoxWatch.FWV7API {
         /// </summary>
         private void OnfwgetchscpOperationCompleted(object arg) {
             // When t is null, the outcome of the async call is not passed anywhere.
-            if ((this.t != null)) {
+            if ((this.fwgetchscpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.t(this, new fwgetchscpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwgetchscpCompleted(this, new fwgetchscpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -163,9 +162,9 @@ namespace DraroRo.FoxWatch.FWV7API {
         /// When u is null, no completion args are built for fwgetcoldt.
         /// </summary>
         private void OnfwgetcoldtOperationCompleted(object arg) {
-            if ((this.u != null)) {
+            if ((this.fwgetcoldtCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.u(this, new fwgetcoldtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwgetcoldtCompleted(this, new fwgetcoldtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -235,9 +234,9 @@ namespace DraroRo.FoxWatch.FWV7API {
         /// When v is null, the fwgetexrfs result is not delivered.
         /// </summary>
         private void OnfwgetexrfsOperationCompleted(object arg) {
-            if ((this.v != null)) {
+            if ((this.fwgetexrfsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.v(this, new fwgetexrfsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwgetexrfsCompleted(this, new fwgetexrfsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -307,9 +306,9 @@ namespace DraroRo.FoxWatch.FWV7API {
         /// When w is null, nothing observes the fwgetopnwb result.
         /// </summary>
         private void OnfwgetopnwbOperationCompleted(object arg) {
-            if ((this.w != null)) {
+            if ((this.fwgetopnwbCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.w(this, new fwgetopnwbCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwgetopnwbCompleted(this, new fwgetopnwbCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -373,9 +372,9 @@ namespace DraroRo.FoxWatch.FWV7API {
         /// When x is null, the fwgetprdcp outcome is dropped.
         /// </summary>
         private void OnfwgetprdcpOperationCompleted(object arg) {
-            if ((this.x != null)) {
+            if ((this.fwgetprdcpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.x(this, new fwgetprdcpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwgetprdcpCompleted(this, new fwgetprdcpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -436,9 +435,9 @@ namespace DraroRo.FoxWatch.FWV7API {
         /// When y is null, the fwgetrejre result is not passed on.
         /// </summary>
         private void OnfwgetrejreOperationCompleted(object arg) {
-            if ((this.y != null)) {
+            if ((this.fwgetrejreCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.y(this, new fwgetrejreCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwgetrejreCompleted(this, new fwgetrejreCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -499,9 +498,9 @@ namespace DraroRo.FoxWatch.FWV7API {
         /// When z is null, the fwgetretre outcome goes unobserved.
         /// </summary>
         private void OnfwgetretreOperationCompleted(object arg) {
-            if ((this.z != null)) {
+            if ((this.fwgetretreCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.z(this, new fwgetretreCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwgetretreCompleted(this, new fwgetretreCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -577,9 +576,9 @@ namespace DraroRo.FoxWatch.FWV7API {
         /// When aa is null, no completion args are created for fwgetrevlw.
         /// </summary>
         private void OnfwgetrevlwOperationCompleted(object arg) {
-            if ((this.aa != null)) {
+            if ((this.fwgetrevlwCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aa(this, new fwgetrevlwCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwgetrevlwCompleted(this, new fwgetrevlwCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -640,9 +639,9 @@ namespace DraroRo.FoxWatch.FWV7API {
         /// When ab is null, the fwgetsrvtp result is not delivered.
         /// </summary>
         private void OnfwgetsrvtpOperationCompleted(object arg) {
-            if ((this.ab != null)) {
+            if ((this.fwgetsrvtpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ab(this, new fwgetsrvtpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwgetsrvtpCompleted(this, new fwgetsrvtpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -694,4 +693,4 @@ namespace DraroRo.FoxWatch.FWV7API {
             this.fwgetsuplpAsync(pcUserLoginId, pcUserPassword, pcFromDate, pcToDate, pcFromSiteCode, pcStatusCodeList, pcSiteType, null);
         }
     }
-}
+

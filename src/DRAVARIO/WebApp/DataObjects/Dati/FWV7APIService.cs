@@ -8,7 +8,6 @@
 // </auto-generated>
 //------------------------------------------------------------------------------
 
-namespace DRAVARIO.WebApp.DataObjects.Dati {
     using System;
     using System.Web.Services;
     using System.Web.Services.Protocols;
@@ -28,9 +27,9 @@ namespace DRAVARIO.WebApp.DataObjects.Dati {
         }
         
         private void OnfwwbscstcgOperationCompleted(object arg) {
-            if ((this.bj != null)) {
+            if ((this.fwwbscstcgCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bj(this, new fwwbscstcgCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbscstcgCompleted(this, new fwwbscstcgCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -75,9 +74,9 @@ namespace DRAVARIO.WebApp.DataObjects.Dati {
         }
         
         private void OnfwwbsdhlccOperationCompleted(object arg) {
-            if ((this.bk != null)) {
+            if ((this.fwwbsdhlccCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bk(this, new fwwbsdhlccCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsdhlccCompleted(this, new fwwbsdhlccCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -122,9 +121,9 @@ namespace DRAVARIO.WebApp.DataObjects.Dati {
         }
         
         private void OnfwwbsdhlcdOperationCompleted(object arg) {
-            if ((this.bl != null)) {
+            if ((this.fwwbsdhlcdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bl(this, new fwwbsdhlcdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsdhlcdCompleted(this, new fwwbsdhlcdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -169,9 +168,9 @@ namespace DRAVARIO.WebApp.DataObjects.Dati {
         }
         
         private void OnfwwbsdhlucOperationCompleted(object arg) {
-            if ((this.bm != null)) {
+            if ((this.fwwbsdhlucCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bm(this, new fwwbsdhlucCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsdhlucCompleted(this, new fwwbsdhlucCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -216,9 +215,9 @@ namespace DRAVARIO.WebApp.DataObjects.Dati {
         }
         
         private void OnfwwbsdhlusOperationCompleted(object arg) {
-            if ((this.bn != null)) {
+            if ((this.fwwbsdhlusCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bn(this, new fwwbsdhlusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsdhlusCompleted(this, new fwwbsdhlusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -263,9 +262,9 @@ namespace DRAVARIO.WebApp.DataObjects.Dati {
         }
         
         private void OnfwwbsevntmOperationCompleted(object arg) {
-            if ((this.bo != null)) {
+            if ((this.fwwbsevntmCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bo(this, new fwwbsevntmCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsevntmCompleted(this, new fwwbsevntmCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -310,9 +309,9 @@ namespace DRAVARIO.WebApp.DataObjects.Dati {
         }
         
         private void OnfwwbsfulldeldebpodOperationCompleted(object arg) {
-            if ((this.bp != null)) {
+            if ((this.fwwbsfulldeldebpodCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bp(this, new fwwbsfulldeldebpodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsfulldeldebpodCompleted(this, new fwwbsfulldeldebpodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -354,9 +353,9 @@ namespace DRAVARIO.WebApp.DataObjects.Dati {
         }
         
         private void OnfwwbsgetacOperationCompleted(object arg) {
-            if ((this.bq != null)) {
+            if ((this.fwwbsgetacCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bq(this, new fwwbsgetacCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsgetacCompleted(this, new fwwbsgetacCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -401,9 +400,9 @@ namespace DRAVARIO.WebApp.DataObjects.Dati {
         }
         
         private void OnfwwbsgetsrOperationCompleted(object arg) {
-            if ((this.br != null)) {
+            if ((this.fwwbsgetsrCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.br(this, new fwwbsgetsrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsgetsrCompleted(this, new fwwbsgetsrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -448,9 +447,9 @@ namespace DRAVARIO.WebApp.DataObjects.Dati {
         }
         
         private void OnfwwbsgrnautOperationCompleted(object arg) {
-            if ((this.bs != null)) {
+            if ((this.fwwbsgrnautCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bs(this, new fwwbsgrnautCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsgrnautCompleted(this, new fwwbsgrnautCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -495,9 +494,9 @@ namespace DRAVARIO.WebApp.DataObjects.Dati {
         }
         
         private void OnfwwbsgrnupdOperationCompleted(object arg) {
-            if ((this.bu != null)) {
+            if ((this.fwwbsgrnupdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bu(this, new fwwbsgrnupdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fwwbsgrnupdCompleted(this, new fwwbsgrnupdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -525,4 +524,4 @@ namespace DRAVARIO.WebApp.DataObjects.Dati {
             return ((string)(results[0]));
         }
     }
-}
+

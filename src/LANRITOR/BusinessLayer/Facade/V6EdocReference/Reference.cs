@@ -1169,6 +1169,28 @@ namespace LANRITOR.BusinessLayer.Facade.V6EdocReference {
         }
     }
     
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.8827")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:com-softwareag-entirex-rpc:FWV6WEB")]
+    public class GetSkybillDetailResponseDhTable {
+        
+        private GetSkybillDetailResponseDhTableDataSetData1Item[] dataSetData1Field;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlArrayItemAttribute("Item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        public GetSkybillDetailResponseDhTableDataSetData1Item[] DataSetData1 {
+            get {
+                return this.dataSetData1Field;
+            }
+            set {
+                this.dataSetData1Field = value;
+            }
+        }
+    }
+    
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.8825")]

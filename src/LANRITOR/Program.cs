@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Threading;
+using LANRITOR.BusinessLayer.Facade;
+
+namespace LANRITOR
+{
+    /// <summary>
+    /// The service's start. With job names as arguments it runs each job once; with none it runs
+    /// every job in turn, sleeps for intervalSeconds and repeats.
+    /// </summary>
+    public static class Program
+    {
+        static string User { get { return ConfigurationManager.AppSettings["userID"]; } }
+        static string Password { get { return ConfigurationManager.AppSettings["password"]; } }
+
+        public static readonly Dictionary<string, Func<string>> Jobs = new Dictionary<string, Func<string>>
+        {
+            { "routes", () => { string error; var list = new Lookup().getRoutes(User, Password, "ALL", out error); return Report(list == null ? -1 : list.Count, list != null && new Lookup().insertRoute(list), error); } },
+            { "servicetypes", () => { string error; var list = new Lookup().getServiceTypes(User, Password, "ALL", out error); return Report(list == null ? -1 : list.Count, list != null && new Lookup().insertServiceType(list), error); } },
+            { "vehicles", () => { string error; var list = new Lookup().getVehicles(User, Password, "ALL", out error); return Report(list == null ? -1 : list.Count, list != null && new Lookup().insertVehicle(list), error); } },
+            { "vehicletypes", () => { string error; var list = new Lookup().getVehicleTypes(User, Password, "ALL", out error); return Report(list == null ? -1 : list.Count, list != null && new Lookup().insertVehicleType(list), error); } },
+            { "returnreasons", () => { string error; var list = new Lookup().getReturnReasons(User, Password, "ALL", out error) as System.Collections.ICollection; return Report(list == null ? -1 : list.Count, false, error); } },
+        };
+
+        static string Report(int count, bool stored, string error)
+        {
+            return (count < 0 ? "failed" : count + " fetched") + (stored ? ", stored" : "") + (string.IsNullOrEmpty(error) ? "" : ", error: " + error);
+        }
+
+        public static string Run(string job)
+        {
+            Func<string> run;
+            if (!Jobs.TryGetValue(job, out run)) return "unknown job; jobs are " + string.Join(", ", Jobs.Keys);
+            try
+            {
+                return run();
+            }
+            catch (Exception ex)
+            {
+                return "failed: " + ex.Message;
+            }
+        }
+
+        public static int Main(string[] args)
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            IEnumerable<string> jobs = args.Length > 0 ? args : (IEnumerable<string>)Jobs.Keys;
+            while (true)
+            {
+                foreach (string job in jobs)
+                    Console.WriteLine(job + ": " + Run(job));
+                if (args.Length > 0) return 0;
+                Thread.Sleep(TimeSpan.FromSeconds(Convert.ToDouble(ConfigurationManager.AppSettings["intervalSeconds"])));
+            }
+        }
+    }
+}
