@@ -22,6 +22,10 @@ namespace LANRITOR
             { "vehicles", () => { string error; var list = new Lookup().getVehicles(User, Password, "ALL", out error); return Report(list == null ? -1 : list.Count, list != null && new Lookup().insertVehicle(list), error); } },
             { "vehicletypes", () => { string error; var list = new Lookup().getVehicleTypes(User, Password, "ALL", out error); return Report(list == null ? -1 : list.Count, list != null && new Lookup().insertVehicleType(list), error); } },
             { "returnreasons", () => { string error; var list = new Lookup().getReturnReasons(User, Password, "ALL", out error) as System.Collections.ICollection; return Report(list == null ? -1 : list.Count, false, error); } },
+            // Manifests (ManifestFacade)
+            // Debriefs (DebriefFacade, FWLDebriefFacade)
+            // PODs and events (PODFacade)
+            // eDocs (eDocsFacade)
         };
 
         static string Report(int count, bool stored, string error)

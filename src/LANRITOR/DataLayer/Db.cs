@@ -65,5 +65,11 @@ namespace LANRITOR.DataLayer.DataObjects
                 adapter.Fill(ds);
             return ds;
         }
+
+        /// <summary>Writes one row to the LogEvents table, as LookupDao.InsertLogEvents does.</summary>
+        public static void LogError(string methodName, string waybillNumber, string parcelNumber, string message, string reference, string source, string logType, string description, string stackTrace)
+        {
+            new LookupDao().InsertLogEvents(methodName, waybillNumber, parcelNumber, message, reference, source, logType, description, stackTrace);
+        }
     }
 }

@@ -11,3 +11,11 @@ CREATE TABLE IF NOT EXISTS Company (Company_Code text PRIMARY KEY, Company_Name 
 CREATE TABLE IF NOT EXISTS WSCallLog (WSCallLog_Id serial PRIMARY KEY, WS_Method_Name text, Parameter_Names text, Parameter_Values text, Output_Data text, Output_Error text, Call_Datetime timestamp);
 CREATE TABLE IF NOT EXISTS LogEvents (LogEvents_Id serial PRIMARY KEY, Method_Name text, Waybill_Number text, Parcel_Number text, Message text, Reference text, Source text, Log_Type text, Description text, Stack_Trace text, Event_Datetime timestamp);
 CREATE TABLE IF NOT EXISTS ServiceNotification (ServiceNotification_Id serial PRIMARY KEY, Service_Name text, Service_Description text, Service_Method text, Parameters text, From_Date text, Call_Date text, Record_Count int);
+
+-- Manifests (ManifestFacade)
+
+-- Debriefs (DebriefFacade, FWLDebriefFacade)
+
+-- PODs and events (PODFacade)
+
+-- eDocs (eDocsFacade)
