@@ -129,6 +129,22 @@ namespace Stubs
             return file;
         }
 
+        /// <summary>
+        /// Every value of the elements of that name in the manifests the stand-in serves
+        /// (data/manifests/delivery/*.xml and data/manifests/collection/*.xml): the waybills,
+        /// parcels and shipments it knows.
+        /// </summary>
+        protected HashSet<string> KnownValues(string elementName)
+        {
+            HashSet<string> values = new HashSet<string>();
+            string folder = Path.Combine(DataFolder, "manifests");
+            if (!Directory.Exists(folder)) return values;
+            foreach (string file in Directory.GetFiles(folder, "*.xml", SearchOption.AllDirectories))
+                foreach (XElement element in XDocument.Load(file).Descendants().Where(e => e.Name.LocalName == elementName))
+                    values.Add(element.Value.Trim());
+            return values;
+        }
+
         partial void RestCall(HttpListenerContext context, ref bool handled);
 
         void Rest(HttpListenerContext context)
