@@ -131,17 +131,20 @@ namespace Stubs
 
         /// <summary>
         /// Every value of the elements of that name in the manifests the stand-in serves
-        /// (data/manifests/delivery/*.xml and data/manifests/collection/*.xml): the waybills,
-        /// parcels and shipments it knows.
+        /// (data/manifests/**.xml) and in the waybills it holds (data/waybills/*.xml): the
+        /// waybills, parcels and shipments it knows.
         /// </summary>
         protected HashSet<string> KnownValues(string elementName)
         {
             HashSet<string> values = new HashSet<string>();
-            string folder = Path.Combine(DataFolder, "manifests");
-            if (!Directory.Exists(folder)) return values;
-            foreach (string file in Directory.GetFiles(folder, "*.xml", SearchOption.AllDirectories))
-                foreach (XElement element in XDocument.Load(file).Descendants().Where(e => e.Name.LocalName == elementName))
-                    values.Add(element.Value.Trim());
+            foreach (string name in new[] { "manifests", "waybills" })
+            {
+                string folder = Path.Combine(DataFolder, name);
+                if (!Directory.Exists(folder)) continue;
+                foreach (string file in Directory.GetFiles(folder, "*.xml", SearchOption.AllDirectories))
+                    foreach (XElement element in XDocument.Load(file).Descendants().Where(e => e.Name.LocalName == elementName))
+                        values.Add(element.Value.Trim());
+            }
             return values;
         }
 
