@@ -42,10 +42,11 @@ namespace LANRITOR.Tests
                 object clientSystem = system.GetValue(null);
                 try { new FWV7APIService(); } catch (ArgumentNullException) { }
                 system.SetValue(null, clientSystem);
-                NameValueCollection settings = ConfigurationManager.AppSettings;
-                typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(settings, false);
+                // Mono builds AppSettings afresh from the loaded configuration on every read, so
+                // the values are changed there.
+                KeyValueConfigurationCollection settings = ((Configuration)clientSystem.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(clientSystem)).AppSettings.Settings;
                 foreach (string key in settings.AllKeys)
-                    settings[key] = Regex.Replace(settings[key], @"^http://127\.0\.0\.1:\d+/", "http://127.0.0.1:" + port + "/");
+                    settings[key].Value = Regex.Replace(settings[key].Value, @"^http://127\.0\.0\.1:\d+/", "http://127.0.0.1:" + port + "/");
                 return server;
             }
         }

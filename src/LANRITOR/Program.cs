@@ -24,6 +24,15 @@ namespace LANRITOR
             { "returnreasons", () => { string error; var list = new Lookup().getReturnReasons(User, Password, "ALL", out error) as System.Collections.ICollection; return Report(list == null ? -1 : list.Count, false, error); } },
             // Manifests (ManifestFacade)
             // Debriefs (DebriefFacade, FWLDebriefFacade)
+            { "collectiondebrief", () => { string error; new DebriefFacade().insertCollectionManifest(User, Password, out error); return "done" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
+            { "adhoccollectiondebrief", () => { string error; new DebriefFacade().insertAddhocCollectionManifest(User, Password, out error); return "done" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
+            { "adhoccollmanifest", () => { string error; new DebriefFacade().CreateAdhocCollManifest(User, Password, out error); return "done" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
+            { "adhoccollections", () => { string error; new DebriefFacade().createAdhocColl(User, Password, out error); return "done" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
+            { "deliverydebrief", () => { string error; new DebriefFacade().insertDeliveryManifest(User, Password, out error); return "done" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
+            { "editwaybill", () => { string error; new DebriefFacade().EditWaybill(ConfigurationManager.AppSettings["FWRestBaseUrl"], User, Password, out error); return "done" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
+            { "eotevents", () => { string error; new DebriefFacade().EOTDebriefMobileEvent(ConfigurationManager.AppSettings["FWRestBaseUrl"], User, Password, out error); return "done" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
+            { "sotevents", () => { string error; new DebriefFacade().SOTDebriefMobileEvent(ConfigurationManager.AppSettings["FWRestBaseUrl"], User, Password, out error); return "done" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
+            { "fwldeliverydebrief", () => { new FWLDebriefFacade().FWLDeliveryDebrief(); return "done"; } },
             // PODs and events (PODFacade)
             // eDocs (eDocsFacade)
         };

@@ -11,7 +11,7 @@ namespace LANRITOR.BusinessLayer.BusinessObjects
         /// without the xsi and xsd namespace declarations, so that callers can rename its elements
         /// by plain text replacement.
         /// </summary>
-        public static string ToXml(object value, bool includeNamespaces)
+        public static string ToXml(this object value, bool includeNamespaces)
         {
             XmlSerializerNamespaces namespaces = new XmlSerializerNamespaces();
             if (!includeNamespaces) namespaces.Add("", "");

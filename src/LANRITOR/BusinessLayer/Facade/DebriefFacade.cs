@@ -507,7 +507,7 @@ namespace LANRITOR.BusinessLayer.Facade
                         }
                         else
                         {
-                            ErrDesc = xmlDoc.GetElementsByTagName("EventErrorDescription")[i].ChildNodes[2].InnerText;
+                            ErrDesc = xmlDoc.GetElementsByTagName("EventErrorDescription")[i].InnerText;
                             if (ErrDesc == ""
                                 || ErrDesc.Contains("already debriefed")
                                 || ErrDesc.Contains("The tripsheet status is incorrect")

@@ -1,0 +1,8 @@
+namespace LANRITOR.BusinessLayer.BusinessObjects
+{
+    public class AdhocParcel
+    {
+        public string ParcelNumber { get; set; }
+        public decimal Mass { get; set; }
+    }
+}

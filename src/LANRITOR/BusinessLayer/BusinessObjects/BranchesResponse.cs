@@ -1,0 +1,7 @@
+namespace LANRITOR.BusinessLayer.BusinessObjects
+{
+    public class BranchesResponse
+    {
+        public EsBranches esBranches { get; set; }
+    }
+}

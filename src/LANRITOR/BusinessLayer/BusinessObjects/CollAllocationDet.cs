@@ -1,0 +1,7 @@
+namespace LANRITOR.BusinessLayer.BusinessObjects
+{
+    public class CollAllocationDet
+    {
+        public string WaybillNumber { get; set; }
+    }
+}

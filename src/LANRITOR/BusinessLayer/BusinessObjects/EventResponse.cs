@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace LANRITOR.BusinessLayer.BusinessObjects
+{
+    public class EventResponse
+    {
+        public List<EventDetailResponse> EventDetail { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace LANRITOR.BusinessLayer.BusinessObjects
+{
+    public class EventsResponse
+    {
+        public EsEventResponse esEventResponse { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace LANRITOR.BusinessLayer.BusinessObjects
+{
+    public class FinalResponse
+    {
+        public EventsResponse response { get; set; }
+    }
+}

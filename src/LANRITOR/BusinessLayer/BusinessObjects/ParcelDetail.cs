@@ -1,0 +1,7 @@
+namespace LANRITOR.BusinessLayer.BusinessObjects
+{
+    public class ParcelDetail
+    {
+        public string ParcelNumber { get; set; }
+    }
+}

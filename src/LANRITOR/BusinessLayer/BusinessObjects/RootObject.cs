@@ -1,0 +1,7 @@
+namespace LANRITOR.BusinessLayer.BusinessObjects
+{
+    public class RootObject
+    {
+        public BranchesResponse response { get; set; }
+    }
+}
