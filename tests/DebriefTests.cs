@@ -175,7 +175,7 @@ namespace LANRITOR.Tests
             Assert.Equal("1", Status("DebriefEvent", "Parcel_Number", "XXX999-1"));
         }
 
-        [Fact(Skip = "Under Mono the facade's bodiless PUT goes without Content-Length and the stand-in's HttpListener answers 411")]
+        [Fact]
         public void SotEventsJobPutsEachManifestOutForDeliveryOnce()
         {
             int before = Received("outForDelivery").Length;

@@ -1080,6 +1080,7 @@ namespace LANRITOR.BusinessLayer.Facade
 
                     var req = (HttpWebRequest)WebRequest.Create(reqURL);
                     req.Method = "PUT";
+                    req.ContentLength = 0;
                     req.ContentType = "application/json";
                     req.Headers.Add("cache-control", "no-cache");
                     req.Headers.Add("X-FreightWare", strFWVal);
