@@ -13,6 +13,45 @@ CREATE TABLE IF NOT EXISTS LogEvents (LogEvents_Id serial PRIMARY KEY, Method_Na
 CREATE TABLE IF NOT EXISTS ServiceNotification (ServiceNotification_Id serial PRIMARY KEY, Service_Name text, Service_Description text, Service_Method text, Parameters text, From_Date text, Call_Date text, Record_Count int);
 
 -- Manifests (ManifestFacade)
+CREATE TABLE IF NOT EXISTS LastWebserviceCall (Call_Type text PRIMARY KEY, Last_Call timestamp);
+CREATE TABLE IF NOT EXISTS Manifest (Manifest_Id text PRIMARY KEY, Manifest_Name text, Company_Id int, Manifest_Date timestamp, No_Of_Tasks int, Debrief_Branch_Code text, LANRITOR_User_Id int, Route_Id int, Registration_Number text, Branch_Id int, Is_Hold boolean NOT NULL DEFAULT false);
+CREATE TABLE IF NOT EXISTS ManifestRef (Manifest_Ref text PRIMARY KEY, Manifest_Date timestamp);
+CREATE TABLE IF NOT EXISTS Task (Task_Id text PRIMARY KEY, LANRITOR_User_Id int, TaskType_Id int, ServiceType_Id int, TaskStatus_Id int, Manifest_Id text, Branch_Id int, Route_Id int, Task_Route_Sequence int, Is_Active boolean,
+  Sender_Name text, Sender_Contact_Name text, Sender_Building text, Sender_Street text, Sender_Suburb text, Sender_City text, Sender_Postcode text, Sender_Telephone text,
+  Task_Destination_Datetime timestamp, Task_Instructions text, Task_Value numeric, Task_Quantity int, Is_Collect_And_Deliver boolean, Task_State int, Task_Booking int, Destination_Datetime_Before timestamp,
+  Recipient_Name text, Recipient_Contact_Name text, Recipient_Building text, Recipient_Street text, Recipient_Suburb text, Recipient_City text, Recipient_Postcode text, Recipient_Telephone text,
+  Created_Datetime timestamp, Task_Profile text, Task_TCID text, Account_Reference text, Collect_Reference text, Shipper_Reference text, Delivery_Amount numeric, Account_Name text, Task_Longitude text, Task_Latitude text, Is_Hold boolean NOT NULL DEFAULT false);
+CREATE TABLE IF NOT EXISTS Shipment (Shipment_Id text PRIMARY KEY, Shipment_Reference text, Shipment_Date timestamp, Shipment_Level int, Task_Id text, ShipmentType_Id int, Shipment_Barcode text, Parent_Shipment_Id text, Sender_Address_Id text, Receiver_Address_Id text,
+  Unit_Of_Measure text, Expected_Quantity int, Company_Id int, ServiceType_Id int, Weight float8, ShipmentStatus_Id int, Is_Active boolean, Is_Master_Bag boolean, Shipper_Reference text, Picked_Quantity int, Ordered_Quantity int, Loaded_Quantity int);
+CREATE TABLE IF NOT EXISTS ShipmentAddress (ShipmentAddress_Id text PRIMARY KEY, AddressType_Id int, Site_Code text, Name text, Address1 text, Address2 text, Address3 text, Address4 text, Suburb text, City text, Province text, Country text, Postal_Code text,
+  Longitude text, Latitude text, Contact_Name text, Contact_Telephone text, Contact_Mobile text, EMail_Address text, Alternate_Contact_Number text, Instructions text, Status_Id boolean);
+CREATE TABLE IF NOT EXISTS Waybill (Waybill_Id text PRIMARY KEY, ClientAccount_Id int, Waybill_Number text, Waybill_Date timestamp, Task_Reference text, Customer_Reference text,
+  Sender_Name text, Sender_Contact_Name text, Sender_Building text, Sender_Street1 text, Sender_Street2 text, Sender_Area text, Sender_Suburb text, Sender_City text, Sender_Province text, Sender_Telephone text, Sender_PostCode text,
+  Recipient_Name text, Recipient_Attention text, Recipient_Building text, Recipient_Street1 text, Recipient_Street2 text, Recipient_Area text, Recipient_Suburb text, Recipient_City text, Recipient_Province text, Recipient_Telephone text, Recipient_PostCode text,
+  WaybillType_Id int, ServiceType_Id int, No_Of_Parcels int, Weight float8, Delivery_Instructions text, Waybill_Status text);
+CREATE TABLE IF NOT EXISTS ExpectedWaybill (LIKE Waybill INCLUDING ALL);
+CREATE TABLE IF NOT EXISTS Parcel (Parcel_Id text PRIMARY KEY, Parcel_Barcode text, Parcel_Description text, ParcelUnitType_Id int, Parent_Id text, ParcelStatus_Id int);
+CREATE TABLE IF NOT EXISTS ExpectedParcel (LIKE Parcel INCLUDING ALL);
+CREATE TABLE IF NOT EXISTS WaybillUnitAttribute (Waybill_Id text, Unit_Barcode text, Quantity_AttributeType_Id int, Unitcode_AttributeType_Id int, Session_Id text, PRIMARY KEY (Waybill_Id, Unit_Barcode));
+CREATE TABLE IF NOT EXISTS ExpectedWaybillUnitAttribute (LIKE WaybillUnitAttribute INCLUDING ALL);
+CREATE TABLE IF NOT EXISTS LinkGroup (Link_Id text PRIMARY KEY, TaskStatus_Id int, Task_Id text, LANRITOR_User_Id int, Task_State int, Created_Datetime timestamp, Created_By text, Modified_Datetime timestamp);
+CREATE TABLE IF NOT EXISTS LinkItem (Link_Id text, Task_Id text, PRIMARY KEY (Link_Id, Task_Id));
+CREATE TABLE IF NOT EXISTS ShipmentType (ShipmentType_Code text PRIMARY KEY, ShipmentType_Id int);
+CREATE TABLE IF NOT EXISTS Configuration (Config_Key text PRIMARY KEY, Config_Value text);
+CREATE TABLE IF NOT EXISTS CompanyParameters (Company_Id int PRIMARY KEY, Preload_Waybills_And_Parcels boolean);
+CREATE TABLE IF NOT EXISTS DriverUser (Driver_Code text PRIMARY KEY, LANRITOR_User_Id int);
+CREATE TABLE IF NOT EXISTS Region (Region_Code text PRIMARY KEY, Region_Id int);
+ALTER TABLE ServiceType ADD COLUMN IF NOT EXISTS ServiceType_Id serial;
+-- The references waiting to be acknowledged, as one document whose root is named XML.
+CREATE OR REPLACE FUNCTION GetManifestRef() RETURNS TABLE (manifestrefXML text) LANGUAGE sql AS $$
+  SELECT '<XML><XDocument>' || string_agg('<Manifest><ManifestType>Delivery</ManifestType><ManifestReference>' || Manifest_Ref || '</ManifestReference></Manifest>', '' ORDER BY Manifest_Ref) || '</XDocument></XML>'
+  FROM ManifestRef HAVING count(*) > 0 $$;
+INSERT INTO ShipmentType (ShipmentType_Code, ShipmentType_Id) VALUES ('WBL', 1), ('WAYBILL', 1), ('BAG', 2), ('PCL', 3), ('PARCEL', 3), ('ITEM', 4) ON CONFLICT DO NOTHING;
+INSERT INTO Configuration (Config_Key, Config_Value) VALUES ('AutoLinkTasks', 'YES') ON CONFLICT DO NOTHING;
+INSERT INTO CompanyParameters (Company_Id, Preload_Waybills_And_Parcels) VALUES (1, false) ON CONFLICT DO NOTHING;
+INSERT INTO DriverUser (Driver_Code, LANRITOR_User_Id) VALUES ('DRV01', 101), ('DRV02', 102) ON CONFLICT DO NOTHING;
+INSERT INTO Region (Region_Code, Region_Id) VALUES ('JHB', 1), ('CPT', 2) ON CONFLICT DO NOTHING;
+INSERT INTO Route (Route_Id, Region_Id, Route_Description, Route_Code) VALUES (11, 1, 'Johannesburg North', 'JHB01'), (12, 2, 'Cape Town Southern Suburbs', 'CPT02') ON CONFLICT DO NOTHING;
 
 -- Debriefs (DebriefFacade, FWLDebriefFacade)
 

@@ -2509,11 +2509,6 @@ namespace LANRITOR.BusinessLayer.Facade
                 {
                     manifestId = "C" + order.GetElementsByTagName("CollectionManifest")[manifestLoopCount]["ManifestReference"].InnerText;
 
-                    // Only the manifest with this exact reference gets past this check. Every
-                    // other collection manifest is skipped.
-                    if (order.GetElementsByTagName("CollectionManifest")[manifestLoopCount]["ManifestReference"].InnerText != "019-00000033")
-                        continue;
-
                     // Consider Only Collection manifest Created on the tablet 
                     if (order.GetElementsByTagName("CollectionManifest")[manifestLoopCount]["CurrentStatus"].InnerText != "Open")
                     {
@@ -2693,6 +2688,7 @@ namespace LANRITOR.BusinessLayer.Facade
                 string dtLast = string.Format(System.Configuration.ConfigurationManager.AppSettings.Get("DateFieldFormatWithFull"), fromdate);
 
                 strfDate = string.Format(System.Configuration.ConfigurationManager.AppSettings.Get("DateFieldFormat"), fromdate.AddDays(-1));
+                V7APIService.fwgtcolmnf(euserID, ePassword, strfDate, strTodate, dtLast, out outputData, out errorOut);
 
                 try
                 {
@@ -2714,8 +2710,6 @@ namespace LANRITOR.BusinessLayer.Facade
                 {
                     lookupDao.InsertLogEvents("getMissingCollManifest", string.Empty, string.Empty, e.Message, "Manifest Facade", "FW Integraton Service", "Exception", "Get missing Collecton Manifest WSCall", e.StackTrace);
                 }
-                // outputData is never filled by a service call here, so this path always returns
-                // "".
                 if (outputData != "") order.LoadXml(outputData);
                 else
                     return "";
