@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Specialized;
 using System.Configuration;
 using System.IO;
 using System.Net;
@@ -42,12 +41,27 @@ namespace LANRITOR.Tests
                 object clientSystem = system.GetValue(null);
                 try { new FWV7APIService(); } catch (ArgumentNullException) { }
                 system.SetValue(null, clientSystem);
-                NameValueCollection settings = ConfigurationManager.AppSettings;
-                typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(settings, false);
-                foreach (string key in settings.AllKeys)
-                    settings[key] = Regex.Replace(settings[key], @"^http://127\.0\.0\.1:\d+/", "http://127.0.0.1:" + port + "/");
+                // Mono's client configuration builds a fresh AppSettings collection from the loaded
+                // file on every read, so the values are changed in the loaded file's section.
+                foreach (KeyValueConfigurationElement setting in Settings)
+                    setting.Value = Regex.Replace(setting.Value, @"^http://127\.0\.0\.1:\d+/", "http://127.0.0.1:" + port + "/");
                 return server;
             }
+        }
+
+        static KeyValueConfigurationCollection Settings
+        {
+            get
+            {
+                object clientSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                return ((Configuration)clientSystem.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(clientSystem)).AppSettings.Settings;
+            }
+        }
+
+        /// <summary>Changes one appSettings value for the rest of the run.</summary>
+        public static void Setting(string key, string value)
+        {
+            Settings[key].Value = value;
         }
 
         static void Copy(string from, string to)

@@ -25,9 +25,14 @@ namespace LANRITOR.BusinessLayer.Facade
 
         public void SendNotifications()
         {
-            SmtpClient client = new SmtpClient();
-            if (client.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
-                Directory.CreateDirectory(client.PickupDirectoryLocation);
+            // Mono's SmtpClient does not take the delivery method from the configuration file, so
+            // the client is set up from the smtp section here.
+            SmtpSection smtp = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
+            SmtpClient client = new SmtpClient { DeliveryMethod = smtp.DeliveryMethod };
+            if (smtp.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
+                client.PickupDirectoryLocation = Directory.CreateDirectory(smtp.SpecifiedPickupDirectory.PickupDirectoryLocation).FullName;
+            else
+                client.Host = smtp.Network.Host;
             foreach (MailMessage message in notifications)
                 client.Send(message);
             notifications.Clear();
