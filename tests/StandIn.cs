@@ -42,10 +42,11 @@ namespace LANRITOR.Tests
                 object clientSystem = system.GetValue(null);
                 try { new FWV7APIService(); } catch (ArgumentNullException) { }
                 system.SetValue(null, clientSystem);
-                NameValueCollection settings = ConfigurationManager.AppSettings;
-                typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(settings, false);
-                foreach (string key in settings.AllKeys)
-                    settings[key] = Regex.Replace(settings[key], @"^http://127\.0\.0\.1:\d+/", "http://127.0.0.1:" + port + "/");
+                // Mono builds ConfigurationManager.AppSettings anew from the loaded section on every
+                // read, so the section itself is changed.
+                Configuration loaded = (Configuration)clientSystem.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(clientSystem);
+                foreach (KeyValueConfigurationElement setting in loaded.AppSettings.Settings)
+                    setting.Value = Regex.Replace(setting.Value, @"^http://127\.0\.0\.1:\d+/", "http://127.0.0.1:" + port + "/");
                 return server;
             }
         }

@@ -25,6 +25,10 @@ namespace LANRITOR
             // Manifests (ManifestFacade)
             // Debriefs (DebriefFacade, FWLDebriefFacade)
             // PODs and events (PODFacade)
+            { "podidentitynumbers", () => { string error; new PODFacade().updatePODIdentityNumbers(User, Password, out error); return "done" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
+            { "pods", () => { string error; bool sent = new PODFacade().savePOD(User, Password, "POD", out error); return (sent ? "done" : "failed") + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
+            { "podspending", () => { string error; bool sent = new PODFacade().savePODPending(User, Password, out error); return (sent ? "done" : "failed") + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
+            { "events", () => { string errorList, error; var events = new PODFacade().getEvents(); new PODFacade().SendEvents(events, User, Password, out errorList, out error); return events.Count + " events sent" + (string.IsNullOrEmpty(errorList) ? "" : ", refused: " + errorList) + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
             // eDocs (eDocsFacade)
         };
 

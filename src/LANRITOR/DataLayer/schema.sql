@@ -17,5 +17,10 @@ CREATE TABLE IF NOT EXISTS ServiceNotification (ServiceNotification_Id serial PR
 -- Debriefs (DebriefFacade, FWLDebriefFacade)
 
 -- PODs and events (PODFacade)
+CREATE TABLE IF NOT EXISTS PODEvent (Event_Id serial PRIMARY KEY, Task_Id text, Task_Profile text, Endorsement_Id text, Shipment_Id text, WaybillBarcode text, ParcelBarcode text, ShipmentType text, Shipment_Reference text, Shipment_Level text, Shipment_Qty int, Actual_Quantity int, ParentShmtType text, ParentShmtRef text, Endorser_Name text, Contact_Number text, Identity_Number text, GRN_Number text, Comments text, PODComments text, Signature bytea, Latitude text, Longitude text, DriverCode text, Registration_No text, Event_Datetime timestamp, Download_Datetime timestamp, POD_Status int);
+CREATE TABLE IF NOT EXISTS EndorsedShipment (Endorsement_Id text, Parent_Shipment_Id text, ShipmentType text, Shipment_Reference text, Shipment_Level text, Shipment_Qty int, ParentShmtType text, ParentShmtRef text);
+CREATE TABLE IF NOT EXISTS TaskEvent (Event_Id serial PRIMARY KEY, Event_Type_Id int, Event_Datetime timestamp, Task_Id text, Waybill_Id text, Parcel_Id text, Application_User_Id text, Event_Status int);
+CREATE TABLE IF NOT EXISTS WaitingTime (Process_Name text PRIMARY KEY, Milliseconds int);
+INSERT INTO WaitingTime VALUES ('POD', 1000) ON CONFLICT DO NOTHING;
 
 -- eDocs (eDocsFacade)

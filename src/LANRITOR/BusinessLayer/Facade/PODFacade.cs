@@ -282,7 +282,7 @@ namespace LANRITOR.BusinessLayer.Facade
             try
             {
 
-                FWV7.FWV7APIService v7FWAPI = new FWV7.FWV7APIService();
+                FWV7APIService v7FWAPI = new FWV7APIService();
                 // The waybill payload has its PODInfo and PodParcel wrappers removed here as well.
                 // For the shipment payload these tags are absent, so the replacements do nothing.
                 serializedInput = serializedInput.Replace("<PODInfo>", "");
@@ -578,7 +578,7 @@ namespace LANRITOR.BusinessLayer.Facade
             string serializedInput = Serializable.ToXml(_lstPOD, false);
             try
             {
-                FWV7.FWV7APIService v7FWAPI = new FWV7.FWV7APIService();
+                FWV7APIService v7FWAPI = new FWV7APIService();
                 serializedInput = serializedInput.Replace("<PODInfo>", "");
                 serializedInput = serializedInput.Replace("</PODInfo>", "");
                 serializedInput = serializedInput.Replace("<PodParcel>", "");
@@ -869,7 +869,7 @@ namespace LANRITOR.BusinessLayer.Facade
                 }
                 serializedInput = serializedInput + serializedInput1 + "</XDocument>";
 
-                FWV7.FWV7APIService v7FWAPI = new FWV7.FWV7APIService();
+                FWV7APIService v7FWAPI = new FWV7APIService();
                 // Exceptions are logged and swallowed. Callers learn of failure only through
                 // errorOut and errorList.
                 v7FWAPI.fwwbsevntm(euserID, ePassword, serializedInput, out errorList, out errorOut);
