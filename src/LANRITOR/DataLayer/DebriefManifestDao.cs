@@ -60,6 +60,12 @@ namespace LANRITOR.DataLayer.DataObjects
             return Convert.ToInt32(Db.Scalar("SELECT Setting_Value FROM DebriefSetting WHERE Setting_Name = 'DelDebriefWaitingTime'"));
         }
 
+        /// <summary>The pause in milliseconds after a failed or unanswered POD call.</summary>
+        public int GetPODWaitingTime()
+        {
+            return Convert.ToInt32(Db.Scalar("SELECT Setting_Value FROM DebriefSetting WHERE Setting_Name = 'PODWaitingTime'"));
+        }
+
         /// <summary>Marks the pending collection debrief of that collection number sent.</summary>
         public void updateEvents(string adhocCollectionNumber, int taskType)
         {
