@@ -16,8 +16,8 @@ namespace Stubs
     /// <summary>
     /// One HttpListener on 127.0.0.1. A SOAP request to /{service} is answered by the method named
     /// {service}_{operation} (for example fwv7_fwwbget_route), which takes the operation element and
-    /// returns the response's child elements as name, value pairs in their declared order. Any
-    /// request under /rest/ goes to Rest(context).
+    /// returns the response's child elements as name, value pairs in their declared order (a value
+    /// is text, or an XElement sent as it is). Any request under /rest/ goes to Rest(context).
     /// </summary>
     public partial class StubServer
     {
@@ -82,12 +82,12 @@ namespace Stubs
                     Reply(context, 500, Envelope(new XElement(Soap + "Fault", new XElement("faultcode", "soap:Client"), new XElement("faultstring", "Unknown operation " + operation.Name.LocalName))));
                     return;
                 }
-                string[] pairs;
-                lock (gate) pairs = (string[])method.Invoke(this, new object[] { operation });
+                object[] pairs;
+                lock (gate) pairs = (object[])method.Invoke(this, new object[] { operation });
                 XNamespace ns = operation.Name.Namespace;
                 XElement response = new XElement(ns + (operation.Name.LocalName + "Response"));
                 for (int i = 0; i < pairs.Length; i += 2)
-                    response.Add(new XElement(ns + pairs[i], pairs[i + 1] ?? ""));
+                    response.Add(new XElement(ns + (string)pairs[i], pairs[i + 1] ?? ""));
                 Reply(context, 200, Envelope(response));
             }
             catch (Exception ex)

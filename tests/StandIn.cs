@@ -42,11 +42,23 @@ namespace LANRITOR.Tests
                 object clientSystem = system.GetValue(null);
                 try { new FWV7APIService(); } catch (ArgumentNullException) { }
                 system.SetValue(null, clientSystem);
-                NameValueCollection settings = ConfigurationManager.AppSettings;
-                typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(settings, false);
-                foreach (string key in settings.AllKeys)
-                    settings[key] = Regex.Replace(settings[key], @"^http://127\.0\.0\.1:\d+/", "http://127.0.0.1:" + port + "/");
+                foreach (KeyValueConfigurationElement setting in Settings)
+                    setting.Value = Regex.Replace(setting.Value, @"^http://127\.0\.0\.1:\d+/", "http://127.0.0.1:" + port + "/");
                 return server;
+            }
+        }
+
+        /// <summary>
+        /// The loaded appSettings: Mono builds a new read-only AppSettings collection from these on
+        /// each read, so a value changed here is what the code reads next.
+        /// </summary>
+        public static KeyValueConfigurationCollection Settings
+        {
+            get
+            {
+                object clientSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                Configuration config = (Configuration)clientSystem.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(clientSystem);
+                return config.AppSettings.Settings;
             }
         }
 

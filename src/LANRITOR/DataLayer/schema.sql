@@ -19,3 +19,4 @@ CREATE TABLE IF NOT EXISTS ServiceNotification (ServiceNotification_Id serial PR
 -- PODs and events (PODFacade)
 
 -- eDocs (eDocsFacade)
+CREATE TABLE IF NOT EXISTS eDocsEndorsement (eDocsEndorsement_Id serial PRIMARY KEY, Endorsement_Id int, Waybill_Barcode text, Shipment_Reference text, ShipmentType_Id text, Task_Profile text, Name text, Address1 text, Address2 text, Suburb text, Comments text, Identity_Number text, Event_Datetime timestamp, Customer_Code text, Latitude text, Longitude text, Signature bytea, Edocs_Sent boolean NOT NULL DEFAULT false, Edocs_Status smallint);

@@ -19,8 +19,8 @@ namespace LANRITOR.BusinessLayer.Facade
         private static byte[] bt;
         private LookupDao lookupDao = new LookupDao();
         /// <summary>
-        /// The V6 branch parses an empty string and always throws, so for V6 this overload returns
-        /// null after logging.
+        /// V6 asks the V6 gateway, otherwise the free service; returns null after logging on any
+        /// exception.
         /// </summary>
         public XmlElement getWayBillDetails(String waybillID, string version)
         {
@@ -33,6 +33,7 @@ namespace LANRITOR.BusinessLayer.Facade
                 if(version == "V6")
                 {                  
                     GetSkybillDetail v6GetWaybillDetails = new GetSkybillDetail();
+                    v6GetWaybillDetails.CallGetSkybillDetail(waybillID, "", "", out errorMessage, out responseV6);
                         XmlDocument Xml = new XmlDocument();
                         Xml.LoadXml(responseV6);
                         return Xml.DocumentElement;
