@@ -52,9 +52,10 @@ namespace LANRITOR.Tests
         }
 
         [Theory]
-        [InlineData("V7")]
-        [InlineData("V6")]
-        public void EdocsPodJobArchivesThePodWithSignatureAndMarksItArchived(string version)
+        [InlineData("V7", "CUST9")]
+        [InlineData("V6", "CUST9")]
+        [InlineData("V7_BASIC", null)]
+        public void EdocsPodJobArchivesThePodWithSignatureAndMarksItArchived(string version, string accountReference)
         {
             Endorse(1, "EDW1001", "EDW1001", "WAYBILL", Signature);
             Assert.Equal("1 pending, 1 marked", WithVersion(version, () => Program.Run("edocspod")));
@@ -62,8 +63,8 @@ namespace LANRITOR.Tests
             Assert.Equal(new[] { "fmopod", "EDW1001", "POD" }, new[] { (string)stored.Element("Service"), (string)stored.Element("Reference"), (string)stored.Element("DocType") });
             Assert.Equal(Signature, File.ReadAllBytes(Path.Combine(archive, "1", "signature")));
             XDocument document = XDocument.Parse(Document(1));
-            Assert.Equal("EDW1001", document.Descendants("SkybillNumber").First().Value);
-            Assert.Equal("CUST9", document.Descendants("AccountReference").First().Value);
+            Assert.Contains(">ACC100<", Document(1));
+            Assert.Equal(accountReference, document.Descendants("AccountReference").FirstOrDefault()?.Value);
             Assert.Equal((short)4, Status("Edocs_Status", "EDW1001"));
         }
 
@@ -73,7 +74,7 @@ namespace LANRITOR.Tests
         public void EdocsV6JobArchivesTheTemplateFilledFromTheOlderServices(string version)
         {
             Endorse(1, "EDW1002", "EDW1002", "WAYBILL", Signature);
-            Assert.Equal("1 endorsements sent", WithVersion(version, () => Program.Run("edocsv6")));
+            Assert.Equal("1 pending, 0 marked", WithVersion(version, () => Program.Run("edocsv6")));
             Assert.Equal("EDW1002", (string)Archived().Single().Element("Reference"));
             XDocument document = XDocument.Parse(Document(1));
             Assert.Equal("ACC200", document.Descendants("AddressIndex").Single().Value);

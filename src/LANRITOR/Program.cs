@@ -26,7 +26,7 @@ namespace LANRITOR
             // Debriefs (DebriefFacade, FWLDebriefFacade)
             // PODs and events (PODFacade)
             // eDocs (eDocsFacade)
-            { "edocsv6", () => { int pending = new LANRITOR.DataLayer.DataObjects.eDocsDao().geteDocsEndrosements().Count; new eDocsFacade().createeDocsEndorementsforEdocsV6(); return pending + " endorsements sent"; } },
+            { "edocsv6", () => { int pending = new LANRITOR.DataLayer.DataObjects.eDocsDao().geteDocsEndrosements().Count; new eDocsFacade().createeDocsEndorementsforEdocsV6(); return pending + " pending, " + (pending - new LANRITOR.DataLayer.DataObjects.eDocsDao().geteDocsEndrosements().Count) + " marked"; } },
             { "edocspod", () => { int pending = new LANRITOR.DataLayer.DataObjects.eDocsDao().geteDocsEndrosements().Count; new eDocsFacade().createeDocsEndorementsPODWithSignature(); return pending + " pending, " + (pending - new LANRITOR.DataLayer.DataObjects.eDocsDao().geteDocsEndrosements().Count) + " marked"; } },
             { "edocs", () => { int pending = new LANRITOR.DataLayer.DataObjects.eDocsDao().geteDocsEndrosements().Count; new eDocsFacade().createeDocsEndorements(); return pending + " pending, " + (pending - new LANRITOR.DataLayer.DataObjects.eDocsDao().geteDocsEndrosements().Count) + " marked"; } },
             { "edocsimages", () => { new eDocsFacade().CreateDocumentImageEndorsements(); return "done"; } },
