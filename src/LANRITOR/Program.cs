@@ -45,6 +45,10 @@ namespace LANRITOR
             { "podspending", () => { string error; bool sent = new PODFacade().savePODPending(User, Password, out error); return (sent ? "done" : "failed") + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
             { "events", () => { string errorList, error; var events = new PODFacade().getEvents(); new PODFacade().SendEvents(events, User, Password, out errorList, out error); return events.Count + " events sent" + (string.IsNullOrEmpty(errorList) ? "" : ", refused: " + errorList) + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
             // eDocs (eDocsFacade)
+            { "edocsv6", () => { int pending = new LANRITOR.DataLayer.DataObjects.eDocsDao().geteDocsEndrosements().Count; new eDocsFacade().createeDocsEndorementsforEdocsV6(); return pending + " pending, " + (pending - new LANRITOR.DataLayer.DataObjects.eDocsDao().geteDocsEndrosements().Count) + " marked"; } },
+            { "edocspod", () => { int pending = new LANRITOR.DataLayer.DataObjects.eDocsDao().geteDocsEndrosements().Count; new eDocsFacade().createeDocsEndorementsPODWithSignature(); return pending + " pending, " + (pending - new LANRITOR.DataLayer.DataObjects.eDocsDao().geteDocsEndrosements().Count) + " marked"; } },
+            { "edocs", () => { int pending = new LANRITOR.DataLayer.DataObjects.eDocsDao().geteDocsEndrosements().Count; new eDocsFacade().createeDocsEndorements(); return pending + " pending, " + (pending - new LANRITOR.DataLayer.DataObjects.eDocsDao().geteDocsEndrosements().Count) + " marked"; } },
+            { "edocsimages", () => { new eDocsFacade().CreateDocumentImageEndorsements(); return "done"; } },
         };
 
         static string Report(int count, bool stored, string error)

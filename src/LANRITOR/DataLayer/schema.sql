@@ -71,3 +71,4 @@ CREATE TABLE IF NOT EXISTS EndorsedShipment (Endorsement_Id text, Parent_Shipmen
 CREATE TABLE IF NOT EXISTS TaskEvent (Event_Id serial PRIMARY KEY, Event_Type_Id int, Event_Datetime timestamp, Task_Id text, Waybill_Id text, Parcel_Id text, Application_User_Id text, Event_Status int);
 
 -- eDocs (eDocsFacade)
+CREATE TABLE IF NOT EXISTS eDocsEndorsement (eDocsEndorsement_Id serial PRIMARY KEY, Endorsement_Id int, Waybill_Barcode text, Shipment_Reference text, ShipmentType_Id text, Task_Profile text, Name text, Address1 text, Address2 text, Suburb text, Comments text, Identity_Number text, Event_Datetime timestamp, Customer_Code text, Latitude text, Longitude text, Signature bytea, Edocs_Sent boolean NOT NULL DEFAULT false, Edocs_Status smallint);
