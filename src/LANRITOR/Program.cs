@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Threading;
 using LANRITOR.BusinessLayer.Facade;
+using LANRITOR.DataLayer.DataObjects;
 
 namespace LANRITOR
 {
@@ -14,6 +15,7 @@ namespace LANRITOR
     {
         static string User { get { return ConfigurationManager.AppSettings["userID"]; } }
         static string Password { get { return ConfigurationManager.AppSettings["password"]; } }
+        static string RestUrl { get { return ConfigurationManager.AppSettings["FWRestBaseUrl"]; } }
 
         public static readonly Dictionary<string, Func<string>> Jobs = new Dictionary<string, Func<string>>
         {
@@ -23,37 +25,50 @@ namespace LANRITOR
             { "vehicletypes", () => { string error; var list = new Lookup().getVehicleTypes(User, Password, "ALL", out error); return Report(list == null ? -1 : list.Count, list != null && new Lookup().insertVehicleType(list), error); } },
             { "returnreasons", () => { string error; var list = new Lookup().getReturnReasons(User, Password, "ALL", out error) as System.Collections.ICollection; return Report(list == null ? -1 : list.Count, false, error); } },
             // Manifests (ManifestFacade)
-            { "deliverymanifests", () => { string error; var facade = new ManifestFacade(); string result = facade.getManifest(User, Password, facade.getLastwebserviceCall("DelManifest"), DateTime.Now, out error, ""); return "returned \"" + result + "\"" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
-            { "missingdeliverymanifests", () => { string error; var facade = new ManifestFacade(); string result = facade.getMissingDelManifest(User, Password, facade.getLastwebserviceCall("DelManifest"), DateTime.Now, out error); return "returned \"" + result + "\"" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
-            { "collectionmanifests", () => { string error; var facade = new ManifestFacade(); string result = facade.getCollManifest(User, Password, facade.getLastwebserviceCall("CollManifest"), DateTime.Now, out error, ""); return "returned \"" + result + "\"" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
-            { "missingcollectionmanifests", () => { string error; var facade = new ManifestFacade(); string result = facade.getMissingCollManifest(User, Password, facade.getLastwebserviceCall("CollManifest"), DateTime.Now, out error); return "returned \"" + result + "\"" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
-            { "holdclosedcollmanifests", () => { string error; var facade = new ManifestFacade(); string result = facade.updateClosedCollManifest(User, Password, facade.getLastwebserviceCall("HoldCollManifest"), DateTime.Now, out error); return "returned \"" + result + "\"" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
-            { "holdclosedelmanifests", () => { string error; var facade = new ManifestFacade(); string result = facade.updateClosedDelManifest(User, Password, facade.getLastwebserviceCall("HoldDelManifest"), DateTime.Now, out error); return "returned \"" + result + "\"" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
+            { "deliverymanifests", () => { string error; var facade = new ManifestFacade(); string result = facade.getManifest(User, Password, facade.getLastwebserviceCall("DelManifest"), DateTime.Now, out error, ""); return "returned \"" + result + "\"" + Error(error); } },
+            { "missingdeliverymanifests", () => { string error; var facade = new ManifestFacade(); string result = facade.getMissingDelManifest(User, Password, facade.getLastwebserviceCall("DelManifest"), DateTime.Now, out error); return "returned \"" + result + "\"" + Error(error); } },
+            { "collectionmanifests", () => { string error; var facade = new ManifestFacade(); string result = facade.getCollManifest(User, Password, facade.getLastwebserviceCall("CollManifest"), DateTime.Now, out error, ""); return "returned \"" + result + "\"" + Error(error); } },
+            { "missingcollectionmanifests", () => { string error; var facade = new ManifestFacade(); string result = facade.getMissingCollManifest(User, Password, facade.getLastwebserviceCall("CollManifest"), DateTime.Now, out error); return "returned \"" + result + "\"" + Error(error); } },
+            { "holdclosedcollmanifests", () => { string error; var facade = new ManifestFacade(); string result = facade.updateClosedCollManifest(User, Password, facade.getLastwebserviceCall("HoldCollManifest"), DateTime.Now, out error); return "returned \"" + result + "\"" + Error(error); } },
+            { "holdclosedelmanifests", () => { string error; var facade = new ManifestFacade(); string result = facade.updateClosedDelManifest(User, Password, facade.getLastwebserviceCall("HoldDelManifest"), DateTime.Now, out error); return "returned \"" + result + "\"" + Error(error); } },
             // Debriefs (DebriefFacade, FWLDebriefFacade)
-            { "collectiondebrief", () => { string error; new DebriefFacade().insertCollectionManifest(User, Password, out error); return "done" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
-            { "adhoccollectiondebrief", () => { string error; new DebriefFacade().insertAddhocCollectionManifest(User, Password, out error); return "done" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
-            { "adhoccollmanifest", () => { string error; new DebriefFacade().CreateAdhocCollManifest(User, Password, out error); return "done" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
-            { "adhoccollections", () => { string error; new DebriefFacade().createAdhocColl(User, Password, out error); return "done" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
-            { "deliverydebrief", () => { string error; new DebriefFacade().insertDeliveryManifest(User, Password, out error); return "done" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
-            { "editwaybill", () => { string error; new DebriefFacade().EditWaybill(ConfigurationManager.AppSettings["FWRestBaseUrl"], User, Password, out error); return "done" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
-            { "eotevents", () => { string error; new DebriefFacade().EOTDebriefMobileEvent(ConfigurationManager.AppSettings["FWRestBaseUrl"], User, Password, out error); return "done" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
-            { "sotevents", () => { string error; new DebriefFacade().SOTDebriefMobileEvent(ConfigurationManager.AppSettings["FWRestBaseUrl"], User, Password, out error); return "done" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
+            { "collectiondebrief", () => { string error; new DebriefFacade().insertCollectionManifest(User, Password, out error); return "done" + Error(error); } },
+            { "adhoccollectiondebrief", () => { string error; new DebriefFacade().insertAddhocCollectionManifest(User, Password, out error); return "done" + Error(error); } },
+            { "adhoccollmanifest", () => { string error; new DebriefFacade().CreateAdhocCollManifest(User, Password, out error); return "done" + Error(error); } },
+            { "adhoccollections", () => { string error; new DebriefFacade().createAdhocColl(User, Password, out error); return "done" + Error(error); } },
+            { "deliverydebrief", () => { string error; new DebriefFacade().insertDeliveryManifest(User, Password, out error); return "done" + Error(error); } },
+            { "editwaybill", () => { string error; new DebriefFacade().EditWaybill(RestUrl, User, Password, out error); return "done" + Error(error); } },
+            { "eotevents", () => { string error; new DebriefFacade().EOTDebriefMobileEvent(RestUrl, User, Password, out error); return "done" + Error(error); } },
+            { "sotevents", () => { string error; new DebriefFacade().SOTDebriefMobileEvent(RestUrl, User, Password, out error); return "done" + Error(error); } },
             { "fwldeliverydebrief", () => { new FWLDebriefFacade().FWLDeliveryDebrief(); return "done"; } },
             // PODs and events (PODFacade)
-            { "podidentitynumbers", () => { string error; new PODFacade().updatePODIdentityNumbers(User, Password, out error); return "done" + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
-            { "pods", () => { string error; bool sent = new PODFacade().savePOD(User, Password, "POD", out error); return (sent ? "done" : "failed") + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
-            { "podspending", () => { string error; bool sent = new PODFacade().savePODPending(User, Password, out error); return (sent ? "done" : "failed") + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
-            { "events", () => { string errorList, error; var events = new PODFacade().getEvents(); new PODFacade().SendEvents(events, User, Password, out errorList, out error); return events.Count + " events sent" + (string.IsNullOrEmpty(errorList) ? "" : ", refused: " + errorList) + (string.IsNullOrEmpty(error) ? "" : ", error: " + error); } },
+            { "podidentitynumbers", () => { string error; new PODFacade().updatePODIdentityNumbers(User, Password, out error); return "done" + Error(error); } },
+            { "pods", () => { string error; bool sent = new PODFacade().savePOD(User, Password, "POD", out error); return (sent ? "done" : "failed") + Error(error); } },
+            { "podspending", () => { string error; bool sent = new PODFacade().savePODPending(User, Password, out error); return (sent ? "done" : "failed") + Error(error); } },
+            { "events", () => { string errorList, error; var events = new PODFacade().getEvents(); new PODFacade().SendEvents(events, User, Password, out errorList, out error); return events.Count + " events sent" + (string.IsNullOrEmpty(errorList) ? "" : ", refused: " + errorList) + Error(error); } },
             // eDocs (eDocsFacade)
-            { "edocsv6", () => { int pending = new LANRITOR.DataLayer.DataObjects.eDocsDao().geteDocsEndrosements().Count; new eDocsFacade().createeDocsEndorementsforEdocsV6(); return pending + " pending, " + (pending - new LANRITOR.DataLayer.DataObjects.eDocsDao().geteDocsEndrosements().Count) + " marked"; } },
-            { "edocspod", () => { int pending = new LANRITOR.DataLayer.DataObjects.eDocsDao().geteDocsEndrosements().Count; new eDocsFacade().createeDocsEndorementsPODWithSignature(); return pending + " pending, " + (pending - new LANRITOR.DataLayer.DataObjects.eDocsDao().geteDocsEndrosements().Count) + " marked"; } },
-            { "edocs", () => { int pending = new LANRITOR.DataLayer.DataObjects.eDocsDao().geteDocsEndrosements().Count; new eDocsFacade().createeDocsEndorements(); return pending + " pending, " + (pending - new LANRITOR.DataLayer.DataObjects.eDocsDao().geteDocsEndrosements().Count) + " marked"; } },
+            { "edocsv6", () => Endorsements(() => new eDocsFacade().createeDocsEndorementsforEdocsV6()) },
+            { "edocspod", () => Endorsements(() => new eDocsFacade().createeDocsEndorementsPODWithSignature()) },
+            { "edocs", () => Endorsements(() => new eDocsFacade().createeDocsEndorements()) },
             { "edocsimages", () => { new eDocsFacade().CreateDocumentImageEndorsements(); return "done"; } },
         };
 
         static string Report(int count, bool stored, string error)
         {
-            return (count < 0 ? "failed" : count + " fetched") + (stored ? ", stored" : "") + (string.IsNullOrEmpty(error) ? "" : ", error: " + error);
+            return (count < 0 ? "failed" : count + " fetched") + (stored ? ", stored" : "") + Error(error);
+        }
+
+        static string Error(string error)
+        {
+            return string.IsNullOrEmpty(error) ? "" : ", error: " + error;
+        }
+
+        /// <summary>Runs an eDocs job and tells how many endorsements were pending and how many it marked.</summary>
+        static string Endorsements(Action run)
+        {
+            int pending = new eDocsDao().geteDocsEndrosements().Count;
+            run();
+            return pending + " pending, " + (pending - new eDocsDao().geteDocsEndrosements().Count) + " marked";
         }
 
         public static string Run(string job)
