@@ -21,36 +21,14 @@ namespace Stubs
         /// <summary>The first waybill or bag element whose child of that name holds the value.</summary>
         XElement Shipment(string childName, string value)
         {
-            foreach (string name in new[] { "waybills", "manifests" })
-            {
-                string folder = Path.Combine(DataFolder, name);
-                if (!Directory.Exists(folder)) continue;
-                foreach (string file in Directory.GetFiles(folder, "*.xml", SearchOption.AllDirectories))
-                {
-                    XElement found = XDocument.Load(file).Descendants().FirstOrDefault(e => e.Elements().Any(c => c.Name.LocalName == childName && c.Value.Trim() == value));
-                    if (found != null) return found;
-                }
-            }
-            return null;
+            return KnownDocuments().Select(d => d.Descendants().FirstOrDefault(e => e.Elements().Any(c => c.Name.LocalName == childName && c.Value.Trim() == value))).FirstOrDefault(e => e != null);
         }
 
         /// <summary>The last POD received for the reference: PodDateTime and ReceivedBy, or null.</summary>
         XElement ReceivedPod(string reference)
         {
-            XElement pod = null;
-            foreach (string name in new[] { "fwWaybillPOD", "fwwbsPOD" })
-            {
-                string folder = Path.Combine(DataFolder, "received", name);
-                if (!Directory.Exists(folder)) continue;
-                foreach (string file in Directory.GetFiles(folder).OrderBy(f => f))
-                {
-                    XDocument doc;
-                    try { doc = XDocument.Parse(File.ReadAllText(file)); }
-                    catch (Exception) { continue; }
-                    pod = doc.Descendants().LastOrDefault(e => e.Element("PodDateTime") != null && e.Elements().Any(c => c.Value.Trim() == reference)) ?? pod;
-                }
-            }
-            return pod;
+            return new[] { "fwWaybillPOD", "fwwbsPOD" }.SelectMany(Received).SelectMany(d => d.Descendants())
+                .LastOrDefault(e => e.Element("PodDateTime") != null && e.Elements().Any(c => c.Value.Trim() == reference));
         }
 
         static string Parameter(XElement operation, string name)

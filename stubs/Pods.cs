@@ -13,9 +13,7 @@ namespace Stubs
         /// <summary>Every value of the elements of that name in what the operation accepted before.</summary>
         HashSet<string> ReceivedValues(string operation, string elementName)
         {
-            string folder = Path.Combine(DataFolder, "received", operation);
-            if (!Directory.Exists(folder)) return new HashSet<string>();
-            return new HashSet<string>(Directory.GetFiles(folder, "*.xml").SelectMany(f => XDocument.Load(f).Descendants(elementName)).Select(e => e.Value.Trim()));
+            return new HashSet<string>(Received(operation).SelectMany(d => d.Descendants(elementName)).Select(e => e.Value.Trim()));
         }
 
         /// <summary>The payload's Pod elements, each with the sibling elements that follow it.</summary>

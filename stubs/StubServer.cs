@@ -136,16 +136,28 @@ namespace Stubs
         /// </summary>
         protected HashSet<string> KnownValues(string elementName)
         {
-            HashSet<string> values = new HashSet<string>();
+            return new HashSet<string>(KnownDocuments().SelectMany(d => d.Descendants().Where(e => e.Name.LocalName == elementName)).Select(e => e.Value.Trim()));
+        }
+
+        /// <summary>The manifest and waybill files KnownValues reads, loaded.</summary>
+        protected IEnumerable<XDocument> KnownDocuments()
+        {
             foreach (string name in new[] { "manifests", "waybills" })
             {
                 string folder = Path.Combine(DataFolder, name);
                 if (!Directory.Exists(folder)) continue;
                 foreach (string file in Directory.GetFiles(folder, "*.xml", SearchOption.AllDirectories))
-                    foreach (XElement element in XDocument.Load(file).Descendants().Where(e => e.Name.LocalName == elementName))
-                        values.Add(element.Value.Trim());
+                    yield return XDocument.Load(file);
             }
-            return values;
+        }
+
+        /// <summary>What the operation accepted and recorded before, oldest first.</summary>
+        protected IEnumerable<XDocument> Received(string operation)
+        {
+            string folder = Path.Combine(DataFolder, "received", operation);
+            if (!Directory.Exists(folder)) yield break;
+            foreach (string file in Directory.GetFiles(folder, "*.xml").OrderBy(f => f))
+                yield return XDocument.Load(file);
         }
 
         partial void RestCall(HttpListenerContext context, ref bool handled);

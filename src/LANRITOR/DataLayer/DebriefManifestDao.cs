@@ -50,20 +50,25 @@ namespace LANRITOR.DataLayer.DataObjects
             return collections;
         }
 
+        static int WaitingTime(string settingName)
+        {
+            return Convert.ToInt32(Db.Scalar("SELECT Setting_Value FROM DebriefSetting WHERE Setting_Name = @p0", settingName));
+        }
+
         public int GetCollDebriefWaitingTime()
         {
-            return Convert.ToInt32(Db.Scalar("SELECT Setting_Value FROM DebriefSetting WHERE Setting_Name = 'CollDebriefWaitingTime'"));
+            return WaitingTime("CollDebriefWaitingTime");
         }
 
         public int GetDelDebriefWaitingTime()
         {
-            return Convert.ToInt32(Db.Scalar("SELECT Setting_Value FROM DebriefSetting WHERE Setting_Name = 'DelDebriefWaitingTime'"));
+            return WaitingTime("DelDebriefWaitingTime");
         }
 
         /// <summary>The pause in milliseconds after a failed or unanswered POD call.</summary>
         public int GetPODWaitingTime()
         {
-            return Convert.ToInt32(Db.Scalar("SELECT Setting_Value FROM DebriefSetting WHERE Setting_Name = 'PODWaitingTime'"));
+            return WaitingTime("PODWaitingTime");
         }
 
         /// <summary>Marks the pending collection debrief of that collection number sent.</summary>
