@@ -119,6 +119,8 @@ namespace LANRITOR.Tests
             Assert.Equal("Oak Street Pharmacy", facade.getWayBillDetails("EDW1001", "V7").GetElementsByTagName("Consignee")[0].InnerText);
             Assert.Equal("ACC100", facade.getWayBillDetails("EDW1001", "V7", true).GetElementsByTagName("AccountNumber")[0].InnerText);
             Assert.Equal("Cartons", facade.getFullWayBillDetails("EDW1001", "V7").GetElementsByTagName("ItemDescription")[0].InnerText);
+            Assert.Equal("EDW1001", facade.getFullWayBillDetails("EDW1001", "V6").GetElementsByTagName("SkybillNumber")[0].InnerText);
+            Assert.Null(facade.getFullWayBillDetails("NOSUCH", "V6"));
             Assert.Null(facade.getWayBillDetails("NOSUCH", "V7", true));
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using LANRITOR.BusinessLayer.Facade;
 using LANRITOR.DataLayer.DataObjects;
@@ -47,11 +48,12 @@ namespace LANRITOR.Tests
         }
 
         [Fact]
-        public void ReturnReasonsJobFetchesAndKeepsNothing()
+        public void ReturnReasonsJobFetchesTheServedReasons()
         {
+            Assert.Equal("3 fetched", Program.Run("returnreasons"));
             string error;
-            object reasons = new Lookup().getReturnReasons("fwuser", "fwpass", "ALL", out error);
-            Assert.Empty((System.Collections.ICollection)reasons);
+            var reasons = (IList<LANRITOR.BusinessLayer.BusinessObjects.Route>)new Lookup().getReturnReasons("fwuser", "fwpass", "ALL", out error);
+            Assert.Equal("Refused by consignee", reasons.Single(r => r.RouteCode == "RC02").RouteDescription);
             Assert.Equal("", error);
         }
 

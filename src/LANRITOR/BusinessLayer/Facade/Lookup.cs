@@ -218,12 +218,11 @@ namespace LANRITOR.BusinessLayer.Facade
 
                 xmlDoc.LoadXml(outputData);
 
-                // The loop reads each code and description, but nothing is added to lstroute. The
-                // returned list therefore has no items.
                 for (int i = 0; i < xmlDoc.GetElementsByTagName("ReturnReason").Count; i++)
                 {
                     ReturnReasonCode = xmlDoc.GetElementsByTagName("ReturnReason")[i]["ReturnReasonCode"].InnerText;
                     ReturnReasonDescription = xmlDoc.GetElementsByTagName("ReturnReason")[i]["ReturnReasonDescription"].InnerText;                  
+                    lstroute.Add(new LANRITOR.BusinessLayer.BusinessObjects.Route(0, 0, ReturnReasonDescription, ReturnReasonCode));
                 }
                 return lstroute;
             }

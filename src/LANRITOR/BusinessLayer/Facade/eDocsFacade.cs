@@ -170,10 +170,9 @@ namespace LANRITOR.BusinessLayer.Facade
                
                 string errorMessage = "";
                 string response = "";
-                // For V6 this parses an empty string and always throws, returning null after
-                // logging.
                 if (version.ToUpper() == "V6")
                 {
+                    new GetSkybillDetail().CallGetSkybillDetail(waybillID, "", "", out errorMessage, out response);
                     XmlDocument xdoc = new XmlDocument();
                     xdoc.LoadXml(response);
                     
