@@ -54,10 +54,10 @@ namespace Stubs
             Record("fwdebcolif", data);
             HashSet<string> waybills = KnownValues("WaybillNumber"), parcels = KnownValues("ParcelNumber");
             XElement errors = new XElement("XDocument");
-            foreach (XElement waybill in XElement.Parse(data).Descendants("WaybillDetail").Where(w => w.Element("WaybillNumber") != null))
+            foreach (XElement waybill in XElement.Parse(data).Elements("CollectionDetail").Elements("WaybillDetail"))
             {
-                string number = Value(waybill, "WaybillNumber");
-                List<string> unknown = Values(waybill, "ParcelNumber").Where(p => !parcels.Contains(p)).ToList();
+                string number = ((string)waybill.Element("WaybillNumber") ?? "").Trim();
+                List<string> unknown = waybill.Elements("ParcelDetail").Select(p => ((string)p.Element("ParcelNumber") ?? "").Trim()).Where(p => !parcels.Contains(p)).ToList();
                 string error = !waybills.Contains(number) ? "Invalid waybill number " + number : unknown.Count > 0 ? "Invalid parcel number " + string.Join(",", unknown) : "";
                 if (error != "")
                     errors.Add(new XElement("Collection", new XElement("WaybillNumber", number), new XElement("ParcelNumberList", string.Join(",", unknown)), new XElement("ErrorDescription", error)));
@@ -77,7 +77,7 @@ namespace Stubs
             foreach (XElement collection in XElement.Parse(data).Elements("Collection"))
             {
                 string reference = Value(collection, "InternalReferenceNumber"), number = "", error = "";
-                if (!Values(collection, "ParcelNumber").Any())
+                if (!collection.Elements("Parcel").Elements("ParcelNumber").Any(p => p.Value.Trim() != ""))
                 {
                     error = "No parcels were supplied for collection request " + reference;
                     errors.Add(error);

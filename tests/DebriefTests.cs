@@ -1,6 +1,7 @@
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using LANRITOR.BusinessLayer.Facade;
 using LANRITOR.DataLayer.DataObjects;
 using Xunit;
@@ -34,24 +35,26 @@ namespace LANRITOR.Tests
         static string RestUrl { get { return ConfigurationManager.AppSettings["FWRestBaseUrl"]; } }
 
         [Fact]
-        public void CollectionDebriefJobSendsEachCollectionOnceAndTakesOutThoseWithoutNumber()
+        public void CollectionDebriefJobSendsEachCollectionOnceFlatAndLogsTheRefusals()
         {
             int before = Received("fwdebcolif").Length;
-            Db.Execute("INSERT INTO CollectionDebrief (Adhoc_Collection_Number, Waybill_Number, Parcel_Number) VALUES ('ADH001', 'DBW001', 'DBW001-1'), ('ADH001', 'DBW001', 'DBW001-2'), ('', 'DBW002', 'DBW002-1')");
-            Assert.Equal("done", Program.Run("collectiondebrief"));
+            Db.Execute("INSERT INTO CollectionDebrief (Adhoc_Collection_Number, Waybill_Number, Parcel_Number) VALUES ('ADH001', 'DBW001', 'DBW001-1'), ('ADH001', 'DBW001', 'DBW001-2'), ('ADH003', 'DBW001', 'XXX999-1'), ('', 'DBW002', 'DBW002-1')");
+            Assert.Contains("Invalid parcel number XXX999-1", Program.Run("collectiondebrief"));
             Assert.Equal("done", Program.Run("collectiondebrief"));
             Assert.Equal(before + 1, Received("fwdebcolif").Length);
-            Assert.Contains("DBW001-2", Received("fwdebcolif").Last());
+            XElement collection = XElement.Parse(Received("fwdebcolif").Last()).Elements("CollectionDetail").Single(c => (string)c.Element("AdhocCollectionNumber") == "ADH001");
+            Assert.Equal(new[] { "DBW001-1", "DBW001-2" }, collection.Elements("WaybillDetail").Single().Elements("ParcelDetail").Select(p => (string)p.Element("ParcelNumber")));
+            Assert.Equal("XXX999-1", Db.Scalar("SELECT Parcel_Number FROM LogEvents WHERE Waybill_Number = @p0 AND Message = @p1", "DBW001", "Invalid parcel number XXX999-1"));
             Assert.Equal("1,1", Status("CollectionDebrief", "Adhoc_Collection_Number", "ADH001"));
             Assert.Equal("4", Status("CollectionDebrief", "Waybill_Number", "DBW002"));
         }
 
         [Fact]
-        public void AdhocCollectionDebriefJobMarksARefusedCollectionSentAndReturnsTheError()
+        public void AdhocCollectionDebriefJobMarksARefusedCollectionWithoutNumberSentAndReturnsTheError()
         {
-            Db.Execute("INSERT INTO CollectionDebrief (Adhoc_Collection_Number, Waybill_Number, Parcel_Number) VALUES ('ADH002', 'XXX999', 'XXX999-1')");
+            Db.Execute("INSERT INTO CollectionDebrief (Adhoc_Collection_Number, Waybill_Number, Parcel_Number) VALUES (NULL, 'XXX999', 'XXX999-1')");
             Assert.Contains("Invalid waybill number XXX999", Program.Run("adhoccollectiondebrief"));
-            Assert.Equal("1", Status("CollectionDebrief", "Adhoc_Collection_Number", "ADH002"));
+            Assert.Equal("1", Status("CollectionDebrief", "Waybill_Number", "XXX999"));
         }
 
         [Fact]
@@ -62,6 +65,7 @@ namespace LANRITOR.Tests
             Assert.Equal("done", Program.Run("adhoccollections"));
             Assert.Equal("done", Program.Run("adhoccollections"));
             Assert.Equal(before + 1, Received("fwwbscolrq").Length);
+            Assert.Equal("P1", (string)XElement.Parse(Received("fwwbscolrq").Last()).Element("Collection").Element("Parcel").Element("ParcelNumber"));
             Assert.StartsWith("COL", (string)Db.Scalar("SELECT Collection_Number FROM AdhocCollectionRequest WHERE Status = 1 AND Task_Reference = 'REQ1'"));
         }
 

@@ -71,10 +71,10 @@ namespace LANRITOR.DataLayer.DataObjects
             return WaitingTime("PODWaitingTime");
         }
 
-        /// <summary>Marks the pending collection debrief of that collection number sent.</summary>
+        /// <summary>Marks the pending collection debrief of that collection number ("" for none) sent.</summary>
         public void updateEvents(string adhocCollectionNumber, int taskType)
         {
-            Db.Execute("UPDATE CollectionDebrief SET Status = 1 WHERE Status = 0 AND Adhoc_Collection_Number = @p0", adhocCollectionNumber);
+            Db.Execute("UPDATE CollectionDebrief SET Status = 1 WHERE Status = 0 AND coalesce(Adhoc_Collection_Number, '') = @p0", adhocCollectionNumber);
         }
 
         /// <summary>Marks the pending waybill edits sent, with the status description of the call.</summary>

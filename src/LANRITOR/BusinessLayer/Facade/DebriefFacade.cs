@@ -127,6 +127,8 @@ namespace LANRITOR.BusinessLayer.Facade
                 xmlInput = xmlInput.Replace(find, "<Item>");
                 find = "</Item>\r\n    </Item>";
                 xmlInput = xmlInput.Replace(find, "</Item>");
+                xmlInput = xmlInput.Replace("<WaybillDetail>\r\n      <WaybillDetail>", "<WaybillDetail>").Replace("</WaybillDetail>\r\n    </WaybillDetail>", "</WaybillDetail>");
+                xmlInput = xmlInput.Replace("<ParcelDetail>\r\n          <ParcelDetail>", "<ParcelDetail>").Replace("</ParcelDetail>\r\n        </ParcelDetail>", "</ParcelDetail>");
 
                 xmlDoc.LoadXml(xmlInput);
                 FWV7APIService adhocCollSrv = new FWV7APIService();
@@ -341,7 +343,11 @@ namespace LANRITOR.BusinessLayer.Facade
                     objDAL.updateEvents(AdhocColNum, taskType);
                 }
 
-                lookup.InsertLogEventsFromXMLDoc(xmlDoc, "CollectionDebrief");
+                if (!string.IsNullOrEmpty(errout))
+                {
+                    xmlDoc.LoadXml(errout);
+                    lookup.InsertLogEventsFromXMLDoc(xmlDoc, "CollectionDebrief");
+                }
             }
             else
             {
