@@ -123,6 +123,17 @@ namespace LANRITOR.Tests
         }
 
         [Fact]
+        public void FullCollectionManifestIsDeletedOnlyForItsUser()
+        {
+            Program.Run("collectionmanifests");
+            string owner = Db.Scalar("SELECT LANRITOR_User_Id FROM Manifest WHERE Manifest_Id = 'CCOL-3001'").ToString(), stored = Counts();
+            Assert.False(new ManifestFacade().deleteFullCollManifestByUserID("CCOL-3001", "999"));
+            Assert.Equal(stored, Counts());
+            Assert.True(new ManifestFacade().deleteFullCollManifestByUserID("CCOL-3001", owner));
+            Assert.Equal(0L, Count("SELECT count(*) FROM Task WHERE Manifest_Id = 'CCOL-3001'") + Count("SELECT count(*) FROM Manifest WHERE Manifest_Id = 'CCOL-3001'"));
+        }
+
+        [Fact]
         public void ClosedCollectionManifestIsHeld()
         {
             Program.Run("collectionmanifests");

@@ -92,17 +92,19 @@ namespace LANRITOR.Tests
         }
 
         [Fact]
-        public void ShipmentPodCarriesItsChildShipmentsAndARepeatedRowIsMarked999()
+        public void ShipmentPodCarriesItsChildShipmentsAndEachShipmentsRepeatedRowIsMarked999()
         {
             int first = Pod("PODMAN1_4", "WAYBILL", "PODWB3", null, "S3", "PODSH3");
             int repeat = Pod("PODMAN1_4", "WAYBILL", "PODWB3", null, "S3", "PODSH3");
+            int second = Pod("PODMAN1_4", "WAYBILL", "PODWB3", null, "S4", "PODSH4");
+            int secondRepeat = Pod("PODMAN1_4", "WAYBILL", "PODWB3", null, "S4", "PODSH4");
             Db.Execute("INSERT INTO EndorsedShipment VALUES ('EPODMAN1_4', 'S3', 'PAL', 'PODSH3-1', 'P', 2, 'WBL', 'PODSH3')");
             string error;
             Assert.True(new PODFacade().savePOD("fwuser", "fwpass", "POD", out error));
             string sent = Assert.Single(Received("fwwbsPOD"));
             Assert.Contains("<ShipmentReference>PODSH3-1</ShipmentReference>", sent);
-            Assert.Equal(1, Status(first));
-            Assert.Equal(999, Status(repeat));
+            Assert.Equal(new[] { "PODSH3", "PODSH4" }, System.Xml.Linq.XElement.Parse(sent).Elements("Pod").Select(p => (string)p.Element("ShipmentReference")));
+            Assert.Equal(new object[] { 1, 999, 1, 999 }, new[] { first, repeat, second, secondRepeat }.Select(Status));
         }
 
         [Fact]

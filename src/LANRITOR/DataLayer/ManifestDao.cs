@@ -67,7 +67,8 @@ namespace LANRITOR.DataLayer.DataObjects
         /// <summary>Removes the user's manifest with its tasks, their shipments and link items.</summary>
         public bool deleteFullCollManifestByUserID(string manifestID, string lanritorUserID)
         {
-            return Db.Execute("DELETE FROM LinkItem WHERE Task_Id IN (SELECT Task_Id FROM Task WHERE Manifest_Id = @p0); DELETE FROM Shipment WHERE Task_Id IN (SELECT Task_Id FROM Task WHERE Manifest_Id = @p0); DELETE FROM Task WHERE Manifest_Id = @p0; DELETE FROM Manifest WHERE Manifest_Id = @p0 AND LANRITOR_User_Id = @p1",
+            string tasks = "(SELECT Task_Id FROM Task WHERE Manifest_Id IN (SELECT Manifest_Id FROM Manifest WHERE Manifest_Id = @p0 AND LANRITOR_User_Id = @p1))";
+            return Db.Execute("DELETE FROM LinkItem WHERE Task_Id IN " + tasks + "; DELETE FROM Shipment WHERE Task_Id IN " + tasks + "; DELETE FROM Task WHERE Task_Id IN " + tasks + "; DELETE FROM Manifest WHERE Manifest_Id = @p0 AND LANRITOR_User_Id = @p1",
                 manifestID, Convert.ToInt32(lanritorUserID)) > 0;
         }
 

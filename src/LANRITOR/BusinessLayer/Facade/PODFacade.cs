@@ -230,6 +230,7 @@ namespace LANRITOR.BusinessLayer.Facade
                         {
                             noOfShipments = 1;
                             AddShimentPodInfo(row1, _lstShmtPOD, noOfShipments);
+                            prevShipmentID = shipmentId1;
                         }
                     }
                     else
