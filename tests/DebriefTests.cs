@@ -1,5 +1,4 @@
 using System.Configuration;
-using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using LANRITOR.BusinessLayer.Facade;
@@ -14,12 +13,6 @@ namespace LANRITOR.Tests
         {
             Assert.NotNull(StandIn.Server);
             StandIn.Clear("CollectionDebrief", "AdhocCollectionRequest", "AdhocCollManifestTask", "EditWaybillRequest", "DebriefEvent", "FWLDeliveryDebrief", "LogEvents");
-        }
-
-        static string[] Received(string name)
-        {
-            string folder = Path.Combine(StandIn.Server.DataFolder, "received", name);
-            return Directory.Exists(folder) ? Directory.GetFiles(folder).OrderBy(f => f).Select(File.ReadAllText).ToArray() : new string[0];
         }
 
         static object Status(string table, string column, string value)
@@ -37,12 +30,12 @@ namespace LANRITOR.Tests
         [Fact]
         public void CollectionDebriefJobSendsEachCollectionOnceFlatAndLogsTheRefusals()
         {
-            int before = Received("fwdebcolif").Length;
+            int before = StandIn.Received("fwdebcolif").Length;
             Db.Execute("INSERT INTO CollectionDebrief (Adhoc_Collection_Number, Waybill_Number, Parcel_Number) VALUES ('ADH001', 'DBW001', 'DBW001-1'), ('ADH001', 'DBW001', 'DBW001-2'), ('ADH003', 'DBW001', 'XXX999-1'), ('', 'DBW002', 'DBW002-1')");
             Assert.Contains("Invalid parcel number XXX999-1", Program.Run("collectiondebrief"));
             Assert.Equal("done", Program.Run("collectiondebrief"));
-            Assert.Equal(before + 1, Received("fwdebcolif").Length);
-            XElement collection = XElement.Parse(Received("fwdebcolif").Last()).Elements("CollectionDetail").Single(c => (string)c.Element("AdhocCollectionNumber") == "ADH001");
+            Assert.Equal(before + 1, StandIn.Received("fwdebcolif").Length);
+            XElement collection = XElement.Parse(StandIn.Received("fwdebcolif").Last()).Elements("CollectionDetail").Single(c => (string)c.Element("AdhocCollectionNumber") == "ADH001");
             Assert.Equal(new[] { "DBW001-1", "DBW001-2" }, collection.Elements("WaybillDetail").Single().Elements("ParcelDetail").Select(p => (string)p.Element("ParcelNumber")));
             Assert.Equal("XXX999-1", Db.Scalar("SELECT Parcel_Number FROM LogEvents WHERE Waybill_Number = @p0 AND Message = @p1", "DBW001", "Invalid parcel number XXX999-1"));
             Assert.Equal("1,1", Status("CollectionDebrief", "Adhoc_Collection_Number", "ADH001"));
@@ -60,12 +53,12 @@ namespace LANRITOR.Tests
         [Fact]
         public void AdhocCollectionsJobStoresTheCollectionNumberOnce()
         {
-            int before = Received("fwwbscolrq").Length;
+            int before = StandIn.Received("fwwbscolrq").Length;
             Db.Execute("INSERT INTO AdhocCollectionRequest (Task_Reference, Address, Suburb, Postal_Code, Parcel_Number, Mass) VALUES ('REQ1', '1 Main Road', 'Claremont', '7708', 'P1', 2.5)");
             Assert.Equal("done", Program.Run("adhoccollections"));
             Assert.Equal("done", Program.Run("adhoccollections"));
-            Assert.Equal(before + 1, Received("fwwbscolrq").Length);
-            Assert.Equal("P1", (string)XElement.Parse(Received("fwwbscolrq").Last()).Element("Collection").Element("Parcel").Element("ParcelNumber"));
+            Assert.Equal(before + 1, StandIn.Received("fwwbscolrq").Length);
+            Assert.Equal("P1", (string)XElement.Parse(StandIn.Received("fwwbscolrq").Last()).Element("Collection").Element("Parcel").Element("ParcelNumber"));
             Assert.StartsWith("COL", (string)Db.Scalar("SELECT Collection_Number FROM AdhocCollectionRequest WHERE Status = 1 AND Task_Reference = 'REQ1'"));
         }
 
@@ -81,11 +74,11 @@ namespace LANRITOR.Tests
         [Fact]
         public void AdhocCollManifestJobStoresTheManifestOfTheTaskOnce()
         {
-            int before = Received("fwwscolman").Length;
+            int before = StandIn.Received("fwwscolman").Length;
             Db.Execute("INSERT INTO AdhocCollManifestTask (Task_Id, Driver_Code, Waybill_Number) VALUES ('T1', 'D1', 'DBW001'), ('T1', 'D1', 'DBW002')");
             Assert.Equal("done", Program.Run("adhoccollmanifest"));
             Assert.Equal("done", Program.Run("adhoccollmanifest"));
-            Assert.Equal(before + 1, Received("fwwscolman").Length);
+            Assert.Equal(before + 1, StandIn.Received("fwwscolman").Length);
             Assert.Equal(2L, Db.Scalar("SELECT count(*) FROM AdhocCollManifestTask WHERE Status = 1 AND Manifest_Reference LIKE 'CM%'"));
         }
 
@@ -101,11 +94,11 @@ namespace LANRITOR.Tests
         [Fact]
         public void DeliveryDebriefJobMarksEachDebriefedParcelOnce()
         {
-            int before = Received("fwwsdebdel").Length;
+            int before = StandIn.Received("fwwsdebdel").Length;
             Event("DEL", "DBW002", "DBW002-1", "DELIVERED");
             Assert.StartsWith("done, error: <XDocument><Document>", Program.Run("deliverydebrief"));
             Assert.Equal("done", Program.Run("deliverydebrief"));
-            Assert.Equal(before + 1, Received("fwwsdebdel").Length);
+            Assert.Equal(before + 1, StandIn.Received("fwwsdebdel").Length);
             Assert.Equal("1", Status("DebriefEvent", "Parcel_Number", "DBW002-1"));
         }
 
@@ -134,12 +127,12 @@ namespace LANRITOR.Tests
         [Fact]
         public void EditWaybillJobPostsThePendingEditsOnce()
         {
-            int before = Received("waybills").Length;
+            int before = StandIn.Received("waybills").Length;
             Db.Execute("INSERT INTO EditWaybillRequest (Waybill_Number, Parcels, Mass) VALUES ('DBW001', 3, 12.5)");
             Assert.Equal("done", Program.Run("editwaybill"));
             Assert.Equal("done", Program.Run("editwaybill"));
-            Assert.Equal(before + 1, Received("waybills").Length);
-            Assert.Contains("\"WaybillNumber\":\"DBW001\"", Received("waybills").Last());
+            Assert.Equal(before + 1, StandIn.Received("waybills").Length);
+            Assert.Contains("\"WaybillNumber\":\"DBW001\"", StandIn.Received("waybills").Last());
             Assert.Equal("1", Status("EditWaybillRequest", "Waybill_Number", "DBW001"));
         }
 
@@ -161,11 +154,11 @@ namespace LANRITOR.Tests
         [Fact]
         public void EotEventsJobPostsTheEventsOnce()
         {
-            int before = Received("events").Length;
+            int before = StandIn.Received("events").Length;
             Event("EOT", "DBW001", "DBW001-2", null);
             Assert.Equal("done", Program.Run("eotevents"));
             Assert.Equal("done", Program.Run("eotevents"));
-            Assert.Equal(before + 1, Received("events").Length);
+            Assert.Equal(before + 1, StandIn.Received("events").Length);
             Assert.Equal("1", Status("DebriefEvent", "Parcel_Number", "DBW001-2"));
         }
 
@@ -182,12 +175,12 @@ namespace LANRITOR.Tests
         [Fact]
         public void SotEventsJobPutsEachManifestOutForDeliveryOnce()
         {
-            int before = Received("outForDelivery").Length;
+            int before = StandIn.Received("outForDelivery").Length;
             Event("SOT", "DBW001", null, null);
             Assert.Equal("done", Program.Run("sotevents"));
             Assert.Equal("done", Program.Run("sotevents"));
-            Assert.Equal(before + 1, Received("outForDelivery").Length);
-            Assert.StartsWith("DBM001 20", Received("outForDelivery").Last());
+            Assert.Equal(before + 1, StandIn.Received("outForDelivery").Length);
+            Assert.StartsWith("DBM001 20", StandIn.Received("outForDelivery").Last());
             Assert.Equal("1", Status("DebriefEvent", "Waybill_Number", "DBW001"));
         }
 

@@ -78,7 +78,7 @@ namespace LANRITOR.Tests
             {
                 Assert.Equal("returned \"Success\"", Program.Run("deliverymanifests"));
                 Assert.Equal(2L, Count("SELECT count(*) FROM ManifestRef"));
-                string acknowledged = File.ReadAllText(Directory.GetFiles(Path.Combine(StandIn.Server.DataFolder, "received", "fwAckDeliveryManifest")).Max());
+                string acknowledged = StandIn.Received("fwAckDeliveryManifest").Last();
                 Assert.Contains("<ManifestReference>DRS-1002</ManifestReference>", acknowledged);
                 // The next run acknowledges the stored references again, clears them and finds
                 // nothing left to fetch.

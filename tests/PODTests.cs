@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using LANRITOR.BusinessLayer.Facade;
 using LANRITOR.DataLayer.DataObjects;
@@ -24,12 +23,6 @@ namespace LANRITOR.Tests
                 task, profile, shipmentId, waybill, parcel, shipmentRef, endorser, idNumber, new byte[] { 1, 2, 3 }, At.AddSeconds(seconds), status);
         }
 
-        static string[] Received(string operation)
-        {
-            string folder = Path.Combine(StandIn.Server.DataFolder, "received", operation);
-            return Directory.Exists(folder) ? Directory.GetFiles(folder).Select(File.ReadAllText).ToArray() : new string[0];
-        }
-
         static object Status(int eventId)
         {
             return Db.Scalar("SELECT POD_Status FROM PODEvent WHERE Event_Id = @p0", eventId);
@@ -42,7 +35,7 @@ namespace LANRITOR.Tests
             Pod("PODMAN1_2", "PARCEL", "PODWB1", "PODWB1-2");
             Assert.Equal("done", Program.Run("pods"));
             Assert.Equal("done", Program.Run("pods"));
-            string sent = Assert.Single(Received("fwWaybillPOD"), r => r.Contains("PODWB1"));
+            string sent = Assert.Single(StandIn.Received("fwWaybillPOD"), r => r.Contains("PODWB1"));
             Assert.Contains("<NumberOfParcels>2</NumberOfParcels>", sent);
             Assert.Contains("<ParcelNumber>PODWB1-2</ParcelNumber>", sent);
             Assert.Equal(2L, Db.Scalar("SELECT count(*) FROM PODEvent WHERE POD_Status = 1"));
@@ -53,7 +46,7 @@ namespace LANRITOR.Tests
         {
             int id = Pod("PODMAN1_3", "PARCEL", "PODWB4", "PODWB4-1", idNumber: "8001015009087", status: 13);
             Assert.Equal("done", Program.Run("podspending"));
-            Assert.Contains(Received("fwWaybillPOD"), r => r.Contains("<Identity_Number>8001015009087</Identity_Number>"));
+            Assert.Contains(StandIn.Received("fwWaybillPOD"), r => r.Contains("<Identity_Number>8001015009087</Identity_Number>"));
             Assert.Equal(1, Status(id));
         }
 
@@ -65,7 +58,7 @@ namespace LANRITOR.Tests
             Assert.StartsWith("3 events sent, refused: ", line);
             Assert.Contains("Document NOMAN does not exist", line);
             Assert.Equal("0 events sent", Program.Run("events"));
-            string sent = Assert.Single(Received("fwwbsevntm"));
+            string sent = Assert.Single(StandIn.Received("fwwbsevntm"));
             Assert.Contains("<EventCode>MBITSKSIG</EventCode>", sent);
             Assert.Contains("<DocumentReference>PODMAN1</DocumentReference>", sent);
             Assert.DoesNotContain("NOMAN", sent);
@@ -101,7 +94,7 @@ namespace LANRITOR.Tests
             Db.Execute("INSERT INTO EndorsedShipment VALUES ('EPODMAN1_4', 'S3', 'PAL', 'PODSH3-1', 'P', 2, 'WBL', 'PODSH3')");
             string error;
             Assert.True(new PODFacade().savePOD("fwuser", "fwpass", "POD", out error));
-            string sent = Assert.Single(Received("fwwbsPOD"));
+            string sent = Assert.Single(StandIn.Received("fwwbsPOD"));
             Assert.Contains("<ShipmentReference>PODSH3-1</ShipmentReference>", sent);
             Assert.Equal(new[] { "PODSH3", "PODSH4" }, System.Xml.Linq.XElement.Parse(sent).Elements("Pod").Select(p => (string)p.Element("ShipmentReference")));
             Assert.Equal(new object[] { 1, 999, 1, 999 }, new[] { first, repeat, second, secondRepeat }.Select(Status));

@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -69,6 +70,13 @@ namespace LANRITOR.Tests
             Directory.CreateDirectory(to);
             foreach (string file in Directory.GetFiles(from)) File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
             foreach (string folder in Directory.GetDirectories(from)) Copy(folder, Path.Combine(to, Path.GetFileName(folder)));
+        }
+
+        /// <summary>The payloads the stand-in recorded under received/{name}/, oldest first.</summary>
+        public static string[] Received(string name)
+        {
+            string folder = Path.Combine(Server.DataFolder, "received", name);
+            return Directory.Exists(folder) ? Directory.GetFiles(folder).OrderBy(f => f).Select(File.ReadAllText).ToArray() : new string[0];
         }
 
         /// <summary>Empties the named tables of the test database.</summary>
