@@ -28,26 +28,30 @@ namespace LANRITOR.Tests
         static string RestUrl { get { return ConfigurationManager.AppSettings["FWRestBaseUrl"]; } }
 
         [Fact]
-        public void CollectionDebriefJobSendsEachCollectionOnceFlatAndLogsTheRefusals()
+        public void CollectionDebriefJobSendsEachCollectionFlatMarksTheAcceptedOnceAndLogsTheRefusals()
         {
             int before = StandIn.Received("fwdebcolif").Length;
-            Db.Execute("INSERT INTO CollectionDebrief (Adhoc_Collection_Number, Waybill_Number, Parcel_Number) VALUES ('ADH001', 'DBW001', 'DBW001-1'), ('ADH001', 'DBW001', 'DBW001-2'), ('ADH003', 'DBW001', 'XXX999-1'), ('', 'DBW002', 'DBW002-1')");
+            Db.Execute("INSERT INTO CollectionDebrief (Adhoc_Collection_Number, Waybill_Number, Parcel_Number) VALUES ('ADH001', 'DBW001', 'DBW001-1'), ('ADH001', 'DBW001', 'DBW001-2'), ('ADH003', 'DBW002', 'XXX999-1'), ('', 'DBW002', 'DBW002-1')");
             Assert.Contains("Invalid parcel number XXX999-1", Program.Run("collectiondebrief"));
-            Assert.Equal("done", Program.Run("collectiondebrief"));
-            Assert.Equal(before + 1, StandIn.Received("fwdebcolif").Length);
-            XElement collection = XElement.Parse(StandIn.Received("fwdebcolif").Last()).Elements("CollectionDetail").Single(c => (string)c.Element("AdhocCollectionNumber") == "ADH001");
+            Assert.Contains("Invalid parcel number XXX999-1", Program.Run("collectiondebrief"));
+            string[] sent = StandIn.Received("fwdebcolif").Skip(before).ToArray();
+            Assert.Equal(2, sent.Length);
+            XElement collection = XElement.Parse(sent[0]).Elements("CollectionDetail").Single(c => (string)c.Element("AdhocCollectionNumber") == "ADH001");
             Assert.Equal(new[] { "DBW001-1", "DBW001-2" }, collection.Elements("WaybillDetail").Single().Elements("ParcelDetail").Select(p => (string)p.Element("ParcelNumber")));
-            Assert.Equal("XXX999-1", Db.Scalar("SELECT Parcel_Number FROM LogEvents WHERE Waybill_Number = @p0 AND Message = @p1", "DBW001", "Invalid parcel number XXX999-1"));
+            Assert.Equal(new[] { "ADH003" }, XElement.Parse(sent[1]).Elements("CollectionDetail").Select(c => (string)c.Element("AdhocCollectionNumber")));
+            Assert.Equal("XXX999-1", Db.Scalar("SELECT min(Parcel_Number) FROM LogEvents WHERE Waybill_Number = @p0 AND Message = @p1", "DBW002", "Invalid parcel number XXX999-1"));
             Assert.Equal("1,1", Status("CollectionDebrief", "Adhoc_Collection_Number", "ADH001"));
-            Assert.Equal("4", Status("CollectionDebrief", "Waybill_Number", "DBW002"));
+            Assert.Equal("0", Status("CollectionDebrief", "Adhoc_Collection_Number", "ADH003"));
+            Assert.Equal("4", Status("CollectionDebrief", "Parcel_Number", "DBW002-1"));
         }
 
         [Fact]
-        public void AdhocCollectionDebriefJobMarksARefusedCollectionWithoutNumberSentAndReturnsTheError()
+        public void AdhocCollectionDebriefJobMarksACollectionWithoutNumberSentAndKeepsARefusedOne()
         {
-            Db.Execute("INSERT INTO CollectionDebrief (Adhoc_Collection_Number, Waybill_Number, Parcel_Number) VALUES (NULL, 'XXX999', 'XXX999-1')");
+            Db.Execute("INSERT INTO CollectionDebrief (Adhoc_Collection_Number, Waybill_Number, Parcel_Number) VALUES (NULL, 'DBW002', 'DBW002-1'), ('ADH009', 'XXX999', 'XXX999-1')");
             Assert.Contains("Invalid waybill number XXX999", Program.Run("adhoccollectiondebrief"));
-            Assert.Equal("1", Status("CollectionDebrief", "Waybill_Number", "XXX999"));
+            Assert.Equal("1", Status("CollectionDebrief", "Waybill_Number", "DBW002"));
+            Assert.Equal("0", Status("CollectionDebrief", "Waybill_Number", "XXX999"));
         }
 
         [Fact]

@@ -98,6 +98,15 @@ namespace LANRITOR.Tests
         }
 
         [Fact]
+        public void EdocsJobFillsABagDocumentFromTheBagAfterAWaybill()
+        {
+            Endorse(1, "EDW1001", "EDW1001", "WAYBILL", Signature);
+            Endorse(2, "EDW1001", "EDB2002", "BAG", Signature);
+            Assert.Equal("2 pending, 2 marked", Program.Run("edocs"));
+            Assert.Equal("ACC200", XDocument.Parse(Document(4)).Descendants("AccountNumber").Single().Value);
+        }
+
+        [Fact]
         public void EdocsImagesJobArchivesEachImageAndMovesItToTheSentFiles()
         {
             string folder = "C:\\VendorApps\\Projects\\SOLREVIA\\images\\POD\\";
@@ -149,10 +158,12 @@ namespace LANRITOR.Tests
             Assert.Equal("Bag", XDocument.Parse(Document(1)).Descendants("DocumentIdentifier").Single().Value);
         }
 
-        [Fact]
-        public void ArchiveRefusalGivesStatusFive()
+        [Theory]
+        [InlineData("WAYBILL")]
+        [InlineData("PARCEL")]
+        public void ArchiveRefusalGivesStatusFive(string profile)
         {
-            Endorse(1, "EDW1001", "EDW1001", "WAYBILL", new byte[0]);
+            Endorse(1, "EDW1001", "EDW1001", profile, new byte[0]);
             Assert.Equal("1 pending, 1 marked", Program.Run("edocspod"));
             Assert.Empty(Archived());
             Assert.Equal((short)5, Status("Edocs_Status", "EDW1001"));

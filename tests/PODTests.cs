@@ -42,6 +42,17 @@ namespace LANRITOR.Tests
         }
 
         [Fact]
+        public void PodsJobSendsBothListsOfABatchThatMixesWaybillAndShipmentProfiles()
+        {
+            int waybill = Pod("PODMAN1_6", "PARCEL", "PODWB2", "PODWB2-1");
+            int shipment = Pod("PODMAN1_7", "WAYBILL", "PODWB3", null, "S3", "PODSH3");
+            Assert.Equal("done", Program.Run("pods"));
+            Assert.Contains(StandIn.Received("fwWaybillPOD"), r => r.Contains("PODWB2-1"));
+            Assert.Contains(StandIn.Received("fwwbsPOD"), r => r.Contains("PODSH3"));
+            Assert.Equal(new object[] { 1, 1 }, new[] { waybill, shipment }.Select(Status));
+        }
+
+        [Fact]
         public void PodsPendingJobResendsPodsHeldForAnIdNumber()
         {
             int id = Pod("PODMAN1_3", "PARCEL", "PODWB4", "PODWB4-1", idNumber: "8001015009087", status: 13);
@@ -62,6 +73,13 @@ namespace LANRITOR.Tests
             Assert.Contains("<EventCode>MBITSKSIG</EventCode>", sent);
             Assert.Contains("<DocumentReference>PODMAN1</DocumentReference>", sent);
             Assert.DoesNotContain("NOMAN", sent);
+        }
+
+        [Fact]
+        public void EventsJobReportsASendThatFailed()
+        {
+            Db.Execute("INSERT INTO TaskEvent (Event_Type_Id, Event_Datetime, Task_Id, Application_User_Id) VALUES (34, @p0, 'PODMAN1', 'drv1')", At);
+            Assert.StartsWith("1 events sent, error: ", Program.Run("events"));
         }
 
         [Fact]

@@ -335,12 +335,22 @@ namespace LANRITOR.BusinessLayer.Facade
             if (taskType == 2) /*Adhoc Collection Manifest Debrief*/
             {
                 count = xmlDoc.GetElementsByTagName("AdhocCollectionNumber").Count;
+                XmlDocument answer = new XmlDocument();
+                if (!string.IsNullOrEmpty(errout))
+                    answer.LoadXml(errout);
 
                 for (int i = 0; i < count; i++)
                 {
                     AdhocColNum = xmlDoc.GetElementsByTagName("AdhocCollectionNumber")[i].InnerText;
 
-                    objDAL.updateEvents(AdhocColNum, taskType);
+                    // A collection one of whose waybills the answer refuses is not marked, so it
+                    // is sent again.
+                    bool refused = false;
+                    foreach (XmlElement waybill in ((XmlElement)xmlDoc.GetElementsByTagName("AdhocCollectionNumber")[i].ParentNode).GetElementsByTagName("WaybillNumber"))
+                        foreach (XmlElement refusal in answer.GetElementsByTagName("Collection"))
+                            refused = refused || (refusal["WaybillNumber"].InnerText == waybill.InnerText && refusal["ErrorDescription"].InnerText.Trim() != "");
+                    if (!refused)
+                        objDAL.updateEvents(AdhocColNum, taskType);
                 }
 
                 if (!string.IsNullOrEmpty(errout))
@@ -594,8 +604,10 @@ namespace LANRITOR.BusinessLayer.Facade
                     try
                     {
                         if (writelogs)
+                        {
                             xx.LoadXml(errorOut);
-                        xx.Save(writefolder + currDate + "res.xml");
+                            xx.Save(writefolder + currDate + "res.xml");
+                        }
                     }
                     catch
                     { }

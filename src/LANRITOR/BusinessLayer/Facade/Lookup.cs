@@ -337,10 +337,9 @@ namespace LANRITOR.BusinessLayer.Facade
             foreach (System.Diagnostics.Process clsProcess in System.Diagnostics.Process.GetProcesses())
             {
 
-                // Both sides are lower-cased and matched with Contains, so this is a
-                // case-insensitive substring match. A name of "app" also matches "myapp2", and an
-                // empty name matches any running process.
-                if (clsProcess.ProcessName.ToLower().Contains(name.ToLower()))
+                // Both sides are lower-cased and compared whole, so this is a case-insensitive
+                // match of the full process name.
+                if (clsProcess.ProcessName.ToLower() == name.ToLower())
                 {
                     return true;
                 }

@@ -2958,7 +2958,7 @@ namespace LANRITOR.BusinessLayer.Facade
                 order.LoadXml(outputData);
                 if (order.GetElementsByTagName("DeliveryManifest").Count == 0)
                     return string.Empty;
-                System.IO.File.AppendAllText(@"C:\test\ErrorsClose.xlsx", "1:" + order.GetElementsByTagName("DeliveryManifest").Count + "\r\n");
+                if (System.IO.File.Exists(@"C:\test\ErrorsClose.xlsx")) System.IO.File.AppendAllText(@"C:\test\ErrorsClose.xlsx", "1:" + order.GetElementsByTagName("DeliveryManifest").Count + "\r\n");
                 for (int manifestLoopCount = 0; manifestLoopCount < order.GetElementsByTagName("DeliveryManifest").Count; manifestLoopCount++)
                 {
                     manifestId = "D" + order.GetElementsByTagName("DeliveryManifest")[manifestLoopCount]["ManifestReference"].InnerText;

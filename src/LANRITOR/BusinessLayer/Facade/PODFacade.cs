@@ -245,9 +245,14 @@ namespace LANRITOR.BusinessLayer.Facade
 
             }//foreach row
 
-            // taskProfile holds the profile of the last row read, so this check, the serialisation
-            // and the endpoint all follow that one row. If a batch mixes shipment and waybill
-            // profiles, only one of the two lists is sent.
+            // taskProfile picks the list, its serialisation and the endpoint. A batch can mix
+            // shipment and waybill profiles, so the shipment PODs are sent first, under the profile
+            // of the last shipment-style row, and the waybill PODs after them.
+            DataRow[] shipmentRows = ds.Tables[0].Select("Task_Profile IN ('WAYBILLQTY', 'WAYBILL', 'BAG')");
+            if (_lstShmtPOD.Count > 0)
+                taskProfile = shipmentRows[shipmentRows.Length - 1]["Task_Profile"].ToString();
+            string shipmentErrorOut = string.Empty;
+        sendPODs:
             if (taskProfile == "WAYBILLQTY" || taskProfile == "WAYBILL" || taskProfile == "BAG")
             {
                 if (_lstShmtPOD.Count == 0)
@@ -362,6 +367,14 @@ namespace LANRITOR.BusinessLayer.Facade
                         UpdatePod(Count, taskProfile);
                     }
                 }
+                // The waybill PODs of a mixed batch follow, and the caller gets both errors.
+                if ((taskProfile == "WAYBILLQTY" || taskProfile == "WAYBILL" || taskProfile == "BAG") && _lstPOD.Count > 0)
+                {
+                    shipmentErrorOut = errorOut;
+                    taskProfile = string.Empty;
+                    goto sendPODs;
+                }
+                errorOut = shipmentErrorOut + errorOut;
                 return true;
 
             }//try
@@ -602,7 +615,7 @@ namespace LANRITOR.BusinessLayer.Facade
                 responseDoc.Save(callsFolder + thisCallFolder + "res.xml");
                 //test log the result
                 bool logError = Convert.ToBoolean(ConfigurationManager.AppSettings["logError"].ToString());
-                if (logError)
+                if (logError && File.Exists(@"C:\test\Errors.xlsx"))
                 {
                     File.AppendAllText(@"C:\test\Errors.xlsx", "fwWaybillPOD-OutputData:" + Count + "\r\n");
                 }
@@ -819,8 +832,8 @@ namespace LANRITOR.BusinessLayer.Facade
             try
             {
 
-                // The XML is built by string joining without escaping. A value containing '<' or
-                // '&' makes the document invalid.
+                // The XML is built by string joining; the user, document and event references are
+                // escaped, so a value containing '<' or '&' keeps the document valid.
                 string serializedInput = "<?xml version='1.0' encoding='UTF-8' ?><XDocument>";
                 string eventType = "";
                 string eventCode = "";
@@ -845,10 +858,11 @@ namespace LANRITOR.BusinessLayer.Facade
 
                     // The document reference is the part of the task ID before the first
                     // underscore. A non-empty ID without an underscore makes IndexOf return -1,
-                    // and Substring then throws. An empty task ID keeps the previous event's
-                    // reference.
+                    // and Substring then throws. An empty task ID gives an empty reference.
                     if (_event.TaskId != "")
                         taskProfile = _event.TaskId.Substring(0, _event.TaskId.IndexOf("_"));
+                    else
+                        taskProfile = "";
                     eventRef = _event.EventId;
 
 
@@ -860,10 +874,10 @@ namespace LANRITOR.BusinessLayer.Facade
                         serializedInput1 = serializedInput1 + "<EventDescription> " + eventDesc + "</EventDescription>";
                         serializedInput1 = serializedInput1 + "<EventDate>" + eventDate + "</EventDate>";
                         serializedInput1 = serializedInput1 + "<EventTime>" + eventTime + "</EventTime>";
-                        serializedInput1 = serializedInput1 + "<EventUserId>" + eventUser + "</EventUserId>";
+                        serializedInput1 = serializedInput1 + "<EventUserId>" + System.Security.SecurityElement.Escape(eventUser) + "</EventUserId>";
                         serializedInput1 = serializedInput1 + "<DocumentType>" + documentType + "</DocumentType>";
-                        serializedInput1 = serializedInput1 + "<DocumentReference>" + taskProfile + "</DocumentReference>";
-                        serializedInput1 = serializedInput1 + "<EventReference>" + eventRef + "</EventReference>";
+                        serializedInput1 = serializedInput1 + "<DocumentReference>" + System.Security.SecurityElement.Escape(taskProfile) + "</DocumentReference>";
+                        serializedInput1 = serializedInput1 + "<EventReference>" + System.Security.SecurityElement.Escape(eventRef) + "</EventReference>";
 
                         serializedInput1 = serializedInput1 + "</Event>";
                     }
@@ -871,14 +885,14 @@ namespace LANRITOR.BusinessLayer.Facade
                 serializedInput = serializedInput + serializedInput1 + "</XDocument>";
 
                 FWV7APIService v7FWAPI = new FWV7APIService();
-                // Exceptions are logged and swallowed. Callers learn of failure only through
-                // errorOut and errorList.
+                // Exceptions are logged and their message returned in errorOut.
                 v7FWAPI.fwwbsevntm(euserID, ePassword, serializedInput, out errorList, out errorOut);
 
             }
             catch (Exception ex)
             {
                 Db.LogError("SendEvents", string.Empty, string.Empty, ex.Message, string.Empty, "", "FW Integration Service", string.Empty, ex.StackTrace);
+                errorOut = ex.Message;
 
             }
         }

@@ -690,7 +690,7 @@ namespace LANRITOR.BusinessLayer.Facade
                                 casediteeoj += "</Sundry>";
                                 casediteeoj += "<Sundry>";
                                 casediteeoj += "<SundryCode>TotalChargedAmount</SundryCode>";
-                                casediteeoj += "<SundryDesc>TotalTaxAmount</SundryDesc>";
+                                casediteeoj += "<SundryDesc>TotalChargedAmount</SundryDesc>";
                                 casediteeoj += "<SundryCharge>0</SundryCharge>";
                                 casediteeoj += "</Sundry>";
                                 casediteeoj += "</Sundries>";
@@ -875,7 +875,7 @@ namespace LANRITOR.BusinessLayer.Facade
                                     
                             // A positive archive id sets the shipment status to 4, and zero or a
                             // negative value sets it to 5; profiles other than BAG, WAYBILL and
-                            // WAYBILLQTY are updated by waybill barcode with no status code.
+                            // WAYBILLQTY are updated by waybill barcode, with status 5 on failure.
                             if (returnVal > 0)
                                     {
                                         if (IsEdocslogRequired)
@@ -924,7 +924,7 @@ namespace LANRITOR.BusinessLayer.Facade
                                         }
                                         else
                                         {
-                                            eDocsDatabaseObject.updateEdocsEvents(waybillbarcode);
+                                            eDocsDatabaseObject.updateEdocsEvents(waybillbarcode, (short)5);
                                         }
                                     }
                                 
@@ -1111,8 +1111,7 @@ namespace LANRITOR.BusinessLayer.Facade
                     TaskProfile = edocslist[i].TaskProfile;
                     
                     string nodestring = "";
-                    // Bag details are not copied into the template, so bag documents keep the
-                    // template's, or the previous record's, waybill fields.
+                    // Bag and waybill details alike are copied into the template.
                     if (TaskProfile == "BAG")
                         {
                             Responsenode = GetBagDetails(ShipmentReference, FWVersion, WithPOD);
@@ -1120,6 +1119,7 @@ namespace LANRITOR.BusinessLayer.Facade
                     else
                     {
                         Responsenode = getWayBillDetails(waybillbarcode, FWVersion, WithPOD);
+                    }
 
                         if (Responsenode != null)
                         {
@@ -1144,7 +1144,6 @@ namespace LANRITOR.BusinessLayer.Facade
                             }
                         }
                     
-                    }
                     name = edocslist[i].Name;
                     addressline1 = edocslist[i].Address1;
                     addressline2 = edocslist[i].Address2;
@@ -1259,14 +1258,16 @@ namespace LANRITOR.BusinessLayer.Facade
                 }
                 if (bImageExtFlag == true)
                 {
-                    FileStream fs = new FileStream(PostedFileName, FileMode.Open, FileAccess.Read);
-                    BinaryReader br = new BinaryReader(fs);
-                    // The cast limits reads to files under 2 GB.
-                    byte[] bt = br.ReadBytes((Int32)fs.Length);
-                    br.Close();
-                    fs.Close();
+                    using (FileStream fs = new FileStream(PostedFileName, FileMode.Open, FileAccess.Read))
+                    {
+                        BinaryReader br = new BinaryReader(fs);
+                        // The cast limits reads to files under 2 GB.
+                        byte[] bt = br.ReadBytes((Int32)fs.Length);
+                        br.Close();
+                        fs.Close();
 
-                    return bt;
+                        return bt;
+                    }
                 }
                 else
                 {
@@ -1295,15 +1296,15 @@ namespace LANRITOR.BusinessLayer.Facade
             {
                 TempFile = TempFiles[i];
                 strLength = Convert.ToString(TempFile.Length);
-                // A file whose extension is not listed gives null bytes, and that null is still
-                // passed on for archiving.
+                // A file whose extension is not listed gives null bytes; it is not archived and
+                // stays in the folder.
                 bt = ReadImageFile(dir + "//" + TempFile.Name, new string[] { ".GIF", ".gif", ".jpg", ".bmp" });
 
                 string strArchiveRef = TempFile.Name;
                 string docType = strArchiveRef.Substring(0, strArchiveRef.Length - 4);
                 eDocsFacade eDocsFacadeObj = new eDocsFacade();
 
-                if (eDocsFacadeObj.archiveDocument(bt, docType, "", "", ".jpg", strLength, 0))
+                if (bt != null && eDocsFacadeObj.archiveDocument(bt, docType, "", "", TempFile.Extension, strLength, 0))
                 {
                     //move the archived file to the sent folder
                     if (File.Exists(Path_to_Sent_Images + strArchiveRef))
