@@ -354,10 +354,7 @@ namespace LANRITOR.BusinessLayer.Facade
                 }
 
                 if (!string.IsNullOrEmpty(errout))
-                {
-                    xmlDoc.LoadXml(errout);
-                    lookup.InsertLogEventsFromXMLDoc(xmlDoc, "CollectionDebrief");
-                }
+                    lookup.InsertLogEventsFromXMLDoc(answer, "CollectionDebrief");
             }
             else
             {
