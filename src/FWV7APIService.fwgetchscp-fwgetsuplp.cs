@@ -12,7 +12,7 @@
         /// below.
         /// </summary>
         private void OnfwdebcolifOperationCompleted(object arg) {
-            // When s is null, no completion args are built and the outcome of this call, including
+            // When fwdebcolifCompleted is null, no completion args are built and the outcome of this call, including
             // any error, goes unobserved.
             if ((this.fwdebcolifCompleted != null)) {
                 // This cast holds because InvokeAsync always hands an InvokeCompletedEventArgs to
@@ -94,7 +94,7 @@
         /// fwgetchscpCompletedEventArgs.
         /// </summary>
         private void OnfwgetchscpOperationCompleted(object arg) {
-            // When t is null, the outcome of the async call is not passed anywhere.
+            // When fwgetchscpCompleted is null, the outcome of the async call is not passed anywhere.
             if ((this.fwgetchscpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwgetchscpCompleted(this, new fwgetchscpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -159,7 +159,7 @@
         }
         
         /// <summary>
-        /// When u is null, no completion args are built for fwgetcoldt.
+        /// When fwgetcoldtCompleted is null, no completion args are built for fwgetcoldt.
         /// </summary>
         private void OnfwgetcoldtOperationCompleted(object arg) {
             if ((this.fwgetcoldtCompleted != null)) {
@@ -231,7 +231,7 @@
         }
         
         /// <summary>
-        /// When v is null, the fwgetexrfs result is not delivered.
+        /// When fwgetexrfsCompleted is null, the fwgetexrfs result is not delivered.
         /// </summary>
         private void OnfwgetexrfsOperationCompleted(object arg) {
             if ((this.fwgetexrfsCompleted != null)) {
@@ -303,7 +303,7 @@
         }
         
         /// <summary>
-        /// When w is null, nothing observes the fwgetopnwb result.
+        /// When fwgetopnwbCompleted is null, nothing observes the fwgetopnwb result.
         /// </summary>
         private void OnfwgetopnwbOperationCompleted(object arg) {
             if ((this.fwgetopnwbCompleted != null)) {
@@ -369,7 +369,7 @@
         }
         
         /// <summary>
-        /// When x is null, the fwgetprdcp outcome is dropped.
+        /// When fwgetprdcpCompleted is null, the fwgetprdcp outcome is dropped.
         /// </summary>
         private void OnfwgetprdcpOperationCompleted(object arg) {
             if ((this.fwgetprdcpCompleted != null)) {
@@ -432,7 +432,7 @@
         }
         
         /// <summary>
-        /// When y is null, the fwgetrejre result is not passed on.
+        /// When fwgetrejreCompleted is null, the fwgetrejre result is not passed on.
         /// </summary>
         private void OnfwgetrejreOperationCompleted(object arg) {
             if ((this.fwgetrejreCompleted != null)) {
@@ -495,7 +495,7 @@
         }
         
         /// <summary>
-        /// When z is null, the fwgetretre outcome goes unobserved.
+        /// When fwgetretreCompleted is null, the fwgetretre outcome goes unobserved.
         /// </summary>
         private void OnfwgetretreOperationCompleted(object arg) {
             if ((this.fwgetretreCompleted != null)) {
@@ -573,7 +573,7 @@
         }
         
         /// <summary>
-        /// When aa is null, no completion args are created for fwgetrevlw.
+        /// When fwgetrevlwCompleted is null, no completion args are created for fwgetrevlw.
         /// </summary>
         private void OnfwgetrevlwOperationCompleted(object arg) {
             if ((this.fwgetrevlwCompleted != null)) {
@@ -636,7 +636,7 @@
         }
         
         /// <summary>
-        /// When ab is null, the fwgetsrvtp result is not delivered.
+        /// When fwgetsrvtpCompleted is null, the fwgetsrvtp result is not delivered.
         /// </summary>
         private void OnfwgetsrvtpOperationCompleted(object arg) {
             if ((this.fwgetsrvtpCompleted != null)) {

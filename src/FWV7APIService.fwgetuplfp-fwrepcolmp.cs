@@ -30,7 +30,7 @@
         /// The cast below relies on InvokeAsync always passing an InvokeCompletedEventArgs as arg.
         /// </summary>
         private void OnfwgetsuplpOperationCompleted(object arg) {
-            // When ac is null, the completed call's results, error and cancelled flag go nowhere.
+            // When fwgetsuplpCompleted is null, the completed call's results, error and cancelled flag go nowhere.
             // No event is raised and nothing is rethrown.
             if ((this.fwgetsuplpCompleted != null)) {
                 // InvokeAsync delivers this callback through the SynchronizationContext captured
@@ -115,7 +115,7 @@
         }
         
         private void OnfwgetuplfpOperationCompleted(object arg) {
-            // The same rule as the other completion handlers applies: with ad null, the outcome is
+            // The same rule as the other completion handlers applies: with fwgetuplfpCompleted null, the outcome is
             // dropped.
             if ((this.fwgetuplfpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -216,7 +216,7 @@
         }
         
         private void OnfwgetwbchpOperationCompleted(object arg) {
-            // If ae is null, the result of fwgetwbchpAsync is discarded.
+            // If fwgetwbchpCompleted is null, the result of fwgetwbchpAsync is discarded.
             if ((this.fwgetwbchpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwgetwbchpCompleted(this, new fwgetwbchpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -272,7 +272,7 @@
         }
         
         private void OnfwgetwblwpOperationCompleted(object arg) {
-            // If af is null, the outcome of fwgetwblwpAsync is discarded.
+            // If fwgetwblwpCompleted is null, the outcome of fwgetwblwpAsync is discarded.
             if ((this.fwgetwblwpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwgetwblwpCompleted(this, new fwgetwblwpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -334,7 +334,7 @@
         }
         
         private void OnfwgtcolmnfOperationCompleted(object arg) {
-            // If ag is null, the outcome of fwgtcolmnfAsync is discarded.
+            // If fwgtcolmnfCompleted is null, the outcome of fwgtcolmnfAsync is discarded.
             if ((this.fwgtcolmnfCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwgtcolmnfCompleted(this, new fwgtcolmnfCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -398,7 +398,7 @@
         }
         
         private void OnfwgtcolmnsOperationCompleted(object arg) {
-            // If ah is null, the outcome of fwgtcolmnsAsync is discarded.
+            // If fwgtcolmnsCompleted is null, the outcome of fwgtcolmnsAsync is discarded.
             if ((this.fwgtcolmnsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwgtcolmnsCompleted(this, new fwgtcolmnsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -448,7 +448,7 @@
         }
         
         private void OnfwmcntlkupOperationCompleted(object arg) {
-            // If ai is null, the outcome of fwmcntlkupAsync is discarded.
+            // If fwmcntlkupCompleted is null, the outcome of fwmcntlkupAsync is discarded.
             if ((this.fwmcntlkupCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwmcntlkupCompleted(this, new fwmcntlkupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -498,7 +498,7 @@
         }
         
         private void OnfwmreslkupOperationCompleted(object arg) {
-            // If aj is null, the outcome of fwmreslkupAsync is discarded.
+            // If fwmreslkupCompleted is null, the outcome of fwmreslkupAsync is discarded.
             if ((this.fwmreslkupCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwmreslkupCompleted(this, new fwmreslkupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -551,7 +551,7 @@
         }
         
         private void OnfwpodimpwsOperationCompleted(object arg) {
-            // If ak is null, the outcome of fwpodimpwsAsync is discarded.
+            // If fwpodimpwsCompleted is null, the outcome of fwpodimpwsAsync is discarded.
             if ((this.fwpodimpwsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwpodimpwsCompleted(this, new fwpodimpwsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -604,7 +604,7 @@
         }
         
         private void OnfwqrywblspOperationCompleted(object arg) {
-            // If al is null, the outcome of fwqrywblspAsync is discarded.
+            // If fwqrywblspCompleted is null, the outcome of fwqrywblspAsync is discarded.
             if ((this.fwqrywblspCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwqrywblspCompleted(this, new fwqrywblspCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));

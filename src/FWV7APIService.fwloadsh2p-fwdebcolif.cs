@@ -44,7 +44,7 @@ using System.Web.Services;
         /// captured when the call started. For a UI caller, that is the UI thread.
         /// </summary>
         private void OnfwdhlwbcolOperationCompleted(object arg) {
-            // If h is null when the call completes, the outcome is dropped silently. This includes
+            // If fwdhlwbcolCompleted is null when the call completes, the outcome is dropped silently. This includes
             // any error, since nothing else observes it.
             if ((this.fwdhlwbcolCompleted != null)) {
                 // InvokeCompletedEventArgs carries either Results or Error. When Error or
@@ -91,7 +91,7 @@ using System.Web.Services;
         }
         
         /// <summary>
-        /// When i is null, a completed call, including a failed one, produces no notification.
+        /// When fwloadsh2pCompleted is null, a completed call, including a failed one, produces no notification.
         /// </summary>
         private void Onfwloadsh2pOperationCompleted(object arg) {
             if ((this.fwloadsh2pCompleted != null)) {
@@ -160,7 +160,7 @@ using System.Web.Services;
         }
         
         private void OnfwloadshppOperationCompleted(object arg) {
-            // If j is null, the reply is discarded after it has been fully received and
+            // If fwloadshppCompleted is null, the reply is discarded after it has been fully received and
             // deserialized.
             if ((this.fwloadshppCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -215,7 +215,7 @@ using System.Web.Services;
         }
         
         private void OnfwqryshpdpOperationCompleted(object arg) {
-            // When k is null, the query's outcome, including any error, is not surfaced.
+            // When fwqryshpdpCompleted is null, the query's outcome, including any error, is not surfaced.
             if ((this.fwqryshpdpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwqryshpdpCompleted(this, new fwqryshpdpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -277,7 +277,7 @@ using System.Web.Services;
         }
         
         private void OnfwqryshpspOperationCompleted(object arg) {
-            // If l is null, the completed call is not reported to anyone.
+            // If fwqryshpspCompleted is null, the completed call is not reported to anyone.
             if ((this.fwqryshpspCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwqryshpspCompleted(this, new fwqryshpspCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -314,7 +314,7 @@ using System.Web.Services;
         }
         
         private void OnfwtcmintfpOperationCompleted(object arg) {
-            // If m is null, the outcome of this call goes unobserved.
+            // If fwtcmintfpCompleted is null, the outcome of this call goes unobserved.
             if ((this.fwtcmintfpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwtcmintfpCompleted(this, new fwtcmintfpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -367,7 +367,7 @@ using System.Web.Services;
         }
         
         private void OnfwwbscnfupOperationCompleted(object arg) {
-            // When n is null, the confirmation result is dropped.
+            // When fwwbscnfupCompleted is null, the confirmation result is dropped.
             if ((this.fwwbscnfupCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwwbscnfupCompleted(this, new fwwbscnfupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -436,7 +436,7 @@ using System.Web.Services;
         }
         
         private void OnfwwbsgettmOperationCompleted(object arg) {
-            // If o is null, the manifest reply is discarded, along with any error.
+            // If fwwbsgettmCompleted is null, the manifest reply is discarded, along with any error.
             if ((this.fwwbsgettmCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwwbsgettmCompleted(this, new fwwbsgettmCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -494,7 +494,7 @@ using System.Web.Services;
         }
         
         private void OnfwwbsrepepOperationCompleted(object arg) {
-            // When p is null, the report outcome is not delivered.
+            // When fwwbsrepepCompleted is null, the report outcome is not delivered.
             if ((this.fwwbsrepepCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwwbsrepepCompleted(this, new fwwbsrepepCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -543,7 +543,7 @@ using System.Web.Services;
         }
         
         private void OnfwxmlwblwpOperationCompleted(object arg) {
-            // When q is null, the tracking reply is not reported.
+            // When fwxmlwblwpCompleted is null, the tracking reply is not reported.
             if ((this.fwxmlwblwpCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwxmlwblwpCompleted(this, new fwxmlwblwpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -594,7 +594,7 @@ using System.Web.Services;
         }
         
         private void Onfw3peventOperationCompleted(object arg) {
-            // If r is null, the event submission's outcome is dropped.
+            // If fw3peventCompleted is null, the event submission's outcome is dropped.
             if ((this.fw3peventCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fw3peventCompleted(this, new fw3peventCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));

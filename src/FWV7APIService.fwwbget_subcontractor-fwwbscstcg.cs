@@ -8,7 +8,7 @@
     public partial class FWV7APIService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <summary>
-        /// When ay is null, the completed fwwbget_route reply is discarded and nothing is raised.
+        /// When fwwbget_routeCompleted is null, the completed fwwbget_route reply is discarded and nothing is raised.
         /// Otherwise the results, error, cancellation flag and user state are passed through
         /// unchanged.
         /// </summary>
@@ -95,7 +95,7 @@
         }
         
         /// <summary>
-        /// Nothing is raised when az is null, so a reply, including one that failed, is dropped
+        /// Nothing is raised when fwwbget_subcontractorCompleted is null, so a reply, including one that failed, is dropped
         /// without notice. arg is the InvokeCompletedEventArgs built by InvokeAsync. Error and
         /// Cancelled are passed on rather than thrown, and Results keeps the index layout of the
         /// synchronous call.
@@ -150,7 +150,7 @@
         }
         
         /// <summary>
-        /// Nothing is raised when ba is null, and errors travel in the args rather than being
+        /// Nothing is raised when fwwbget_vehicleCompleted is null, and errors travel in the args rather than being
         /// thrown.
         /// </summary>
         private void Onfwwbget_vehicleOperationCompleted(object arg) {
@@ -221,7 +221,7 @@
         }
         
         /// <summary>
-        /// Nothing is raised when bb is null. The Results array still holds four entries in the
+        /// Nothing is raised when fwwblrevcpCompleted is null. The Results array still holds four entries in the
         /// synchronous order.
         /// </summary>
         private void OnfwwblrevcpOperationCompleted(object arg) {
@@ -273,7 +273,7 @@
         }
         
         /// <summary>
-        /// Nothing is raised when bc is null, and the reply is then lost.
+        /// Nothing is raised when fwwbsaddinfCompleted is null, and the reply is then lost.
         /// </summary>
         private void OnfwwbsaddinfOperationCompleted(object arg) {
             if ((this.fwwbsaddinfCompleted != null)) {
@@ -325,7 +325,7 @@
         }
         
         /// <summary>
-        /// Nothing is raised when bd is null, and the reply is then lost.
+        /// Nothing is raised when fwwbsallcoCompleted is null, and the reply is then lost.
         /// </summary>
         private void OnfwwbsallcoOperationCompleted(object arg) {
             if ((this.fwwbsallcoCompleted != null)) {
@@ -382,7 +382,7 @@
         }
         
         /// <summary>
-        /// Nothing is raised when be is null. Results carries two entries for this call.
+        /// Nothing is raised when fwwbsbasedataCompleted is null. Results carries two entries for this call.
         /// </summary>
         private void OnfwwbsbasedataOperationCompleted(object arg) {
             if ((this.fwwbsbasedataCompleted != null)) {
@@ -439,7 +439,7 @@
         }
         
         /// <summary>
-        /// Nothing is raised when bf is null, so the outcome of a password change would go
+        /// Nothing is raised when fwwbschpswCompleted is null, so the outcome of a password change would go
         /// unreported.
         /// </summary>
         private void OnfwwbschpswOperationCompleted(object arg) {
@@ -491,7 +491,7 @@
         }
         
         /// <summary>
-        /// Nothing is raised when bg is null, and the reply is then lost.
+        /// Nothing is raised when fwwbscldelCompleted is null, and the reply is then lost.
         /// </summary>
         private void OnfwwbscldelOperationCompleted(object arg) {
             if ((this.fwwbscldelCompleted != null)) {
@@ -542,7 +542,7 @@
         }
         
         /// <summary>
-        /// Nothing is raised when bh is null, and the reply is then lost.
+        /// Nothing is raised when fwwbscolrqCompleted is null, and the reply is then lost.
         /// </summary>
         private void OnfwwbscolrqOperationCompleted(object arg) {
             if ((this.fwwbscolrqCompleted != null)) {
@@ -595,7 +595,7 @@
         }
         
         /// <summary>
-        /// Nothing is raised when bi is null. Results carries two entries for this call.
+        /// Nothing is raised when fwwbscostcCompleted is null. Results carries two entries for this call.
         /// </summary>
         private void OnfwwbscostcOperationCompleted(object arg) {
             if ((this.fwwbscostcCompleted != null)) {

@@ -30,7 +30,7 @@
         }
         
         /// <summary>
-        /// This runs when the request completes, fails or is cancelled. When bv is null the
+        /// This runs when the request completes, fails or is cancelled. When fwwbslkupsCompleted is null the
         /// results, and any error in them, are discarded.
         /// </summary>
         private void OnfwwbslkupsOperationCompleted(object arg) {
@@ -408,7 +408,7 @@
         }
         
         private void OnfwwbsplippOperationCompleted(object arg) {
-            // When cd is null, the completion of this call is dropped.
+            // When fwwbsplippCompleted is null, the completion of this call is dropped.
             if ((this.fwwbsplippCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwwbsplippCompleted(this, new fwwbsplippCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));

@@ -10,7 +10,7 @@
     public partial class FWV7APIService : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
         /// <summary>
-        /// Runs when a fwwbsstorg call started through InvokeAsync finishes. If ch is null at that
+        /// Runs when a fwwbsstorg call started through InvokeAsync finishes. If fwwbsstorgCompleted is null at that
         /// moment, the outcome is dropped without notice, including any error or cancellation.
         /// </summary>
         private void OnfwwbsstorgOperationCompleted(object arg) {
@@ -92,7 +92,7 @@
         }
         
         /// <summary>
-        /// Same pattern as the handler above, reading ci. A null ci drops the result and any error.
+        /// Same pattern as the handler above, reading fwwbsstorlCompleted. A null fwwbsstorlCompleted drops the result and any error.
         /// </summary>
         private void OnfwwbsstorlOperationCompleted(object arg) {
             if ((this.fwwbsstorlCompleted != null)) {
@@ -154,7 +154,7 @@
         }
         
         /// <summary>
-        /// Uses cj. If it is null when the call completes, the return file and any error are lost.
+        /// Uses fwwbsswadCompleted. If it is null when the call completes, the return file and any error are lost.
         /// </summary>
         private void OnfwwbsswadOperationCompleted(object arg) {
             if ((this.fwwbsswadCompleted != null)) {
@@ -188,7 +188,7 @@
         
         /// <remarks/>
         public string Endfwwbstmdebrf(System.IAsyncResult asyncResult, out string pcGeneralError, out string pcReply) {
-            // rethrows failures from the exchange before either out value is assigned. asyncResult
+            // EndInvoke rethrows failures from the exchange before either out value is assigned. asyncResult
             // must come from Beginfwwbstmdebrf.
             object[] results = this.EndInvoke(asyncResult);
             pcGeneralError = ((string)(results[1]));
@@ -213,7 +213,7 @@
         }
         
         private void OnfwwbstmdebrfOperationCompleted(object arg) {
-            // Uses ck. A null ck drops the reply and any error.
+            // Uses fwwbstmdebrfCompleted. A null fwwbstmdebrfCompleted drops the reply and any error.
             if ((this.fwwbstmdebrfCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwwbstmdebrfCompleted(this, new fwwbstmdebrfCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -272,7 +272,7 @@
         }
         
         private void OnfwwbstrdetOperationCompleted(object arg) {
-            // Uses cl. A null cl drops the looked-up request and any error.
+            // Uses fwwbstrdetCompleted. A null fwwbstrdetCompleted drops the looked-up request and any error.
             if ((this.fwwbstrdetCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwwbstrdetCompleted(this, new fwwbstrdetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -345,7 +345,7 @@
         }
         
         private void OnfwwbstrlkupOperationCompleted(object arg) {
-            // Uses cm. A null cm drops the lookup result.
+            // Uses fwwbstrlkupCompleted. A null fwwbstrlkupCompleted drops the lookup result.
             if ((this.fwwbstrlkupCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwwbstrlkupCompleted(this, new fwwbstrlkupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -402,7 +402,7 @@
         }
         
         private void OnfwwbstrmaintOperationCompleted(object arg) {
-            // Uses cn. A null cn drops the reply and any error.
+            // Uses fwwbstrmaintCompleted. A null fwwbstrmaintCompleted drops the reply and any error.
             if ((this.fwwbstrmaintCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwwbstrmaintCompleted(this, new fwwbstrmaintCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -459,7 +459,7 @@
         }
         
         private void OnfwwbstrtandtOperationCompleted(object arg) {
-            // Uses co. A null co drops the tracking data.
+            // Uses fwwbstrtandtCompleted. A null fwwbstrtandtCompleted drops the tracking data.
             if ((this.fwwbstrtandtCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwwbstrtandtCompleted(this, new fwwbstrtandtCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -516,7 +516,7 @@
         }
         
         private void OnfwwexmanOperationCompleted(object arg) {
-            // Uses cp. A null cp drops the manifest details.
+            // Uses fwwexmanCompleted. A null fwwexmanCompleted drops the manifest details.
             if ((this.fwwexmanCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwwexmanCompleted(this, new fwwexmanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -573,7 +573,7 @@
         }
         
         private void OnfwwscolmanOperationCompleted(object arg) {
-            // Uses cq. A null cq drops the built manifest and any error.
+            // Uses fwwscolmanCompleted. A null fwwscolmanCompleted drops the built manifest and any error.
             if ((this.fwwscolmanCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwwscolmanCompleted(this, new fwwscolmanCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -627,7 +627,7 @@
         }
         
         private void OnfwwscomdelOperationCompleted(object arg) {
-            // Uses cr. A null cr drops the result and any error.
+            // Uses fwwscomdelCompleted. A null fwwscomdelCompleted drops the result and any error.
             if ((this.fwwscomdelCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.fwwscomdelCompleted(this, new fwwscomdelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
