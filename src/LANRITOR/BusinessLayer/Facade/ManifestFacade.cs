@@ -245,7 +245,7 @@ namespace LANRITOR.BusinessLayer.Facade
                                 {
                                     string strReqxml = manifestRefDoc.InnerXml;
                                     // isAckDelManifestRequired is always true inside this else
-                                    // branch, so this inner test and the one at 222 always pass.
+                                    // branch, so this inner test and the one after fwAckDeliveryManifest always pass.
                                     if (isAckDelManifestRequired)
                                         if (manifestRefDoc.ChildNodes.Count != 0)
                                             manifestRefDoc.Save(folderRootAckDel + strFolderPATH + "AckDeliveryManifestreq.xml");
@@ -738,7 +738,7 @@ namespace LANRITOR.BusinessLayer.Facade
             bool? isManualScanned = null;
             string isManualScanningType = "";
             int? taskBoxSeq = null;
-            string taskChainRlanned = "";
+            string taskChainPlanned = "";
             string taskDbCode = null;
             string taskDbName = null;
             int? taskState = 1;
@@ -928,7 +928,7 @@ namespace LANRITOR.BusinessLayer.Facade
                                 task = new Task(taskId, lanritorUID, taskTypeId, serviceTypeId, taskStatusId, manifestId, branchId, routeId, taskRouteSequence, isActive,
                                     senderName, senderContactName, senderBuilding, senderStreet, senderCounty, senderTown, senderSuburb, senderCity, senderProvince, senderPostcode, senderTelephone, senderCountry,
                                     taskDestinationDateTime, taskInstructions, taskValue, taskCoidextax, taskQuantity, taskDoNotLinkWaybills, isCollectAndDeliver, staffSignature, signatoryName, signatoryDateTime,
-                                    isManualScanned, isManualScanningType, taskBoxSeq, taskChainRlanned, taskDbCode, taskDbName, taskState, manifestWaybillCount, scanImagesDate,
+                                    isManualScanned, isManualScanningType, taskBoxSeq, taskChainPlanned, taskDbCode, taskDbName, taskState, manifestWaybillCount, scanImagesDate,
                                     taskSource, accountGroup, adhoc, taskShipperCode, taskShipperName, taskArea, taskStartDateTime, taskBooking, destinationDateTimeBefore, taskRemarks,
                                     recipientName, recipientContactName, recipientBuilding, recipientStreet, recipientCounty, recipientTown, recipientSuburb, recipientCity, recipientProvince, recipientPostcode, recipientTelephone,
                                     createdDateTime, createBy, modifiedDateTime, isAncillaryRequired, isBillable, taskProfile, taskTCID, accountReference, openZone, "", "", "", "",
@@ -1027,7 +1027,7 @@ namespace LANRITOR.BusinessLayer.Facade
             bool? isManualScanned = null;
             string isManualScanningType = "";
             int? taskBoxSeq = null;
-            string taskChainRlanned = "";
+            string taskChainPlanned = "";
             string taskDbCode = null;
             string taskDbName = null;
             int? taskState = 1;
@@ -1159,7 +1159,7 @@ namespace LANRITOR.BusinessLayer.Facade
                     task = new Task(taskId, lanritorUID, taskTypeId, serviceTypeId, taskStatusId, manifestId, branchId, routeId, taskRouteSequence, isActive,
                         senderName, senderContactName, senderBuilding, senderStreet, senderCounty, senderTown, senderSuburb, senderCity, senderProvince, senderPostcode, senderTelephone, senderCountry,
                         taskDestinationDateTime, taskInstructions, taskValue, taskCoidextax, taskQuantity, taskDoNotLinkWaybills, isCollectAndDeliver, staffSignature, signatoryName, signatoryDateTime,
-                        isManualScanned, isManualScanningType, taskBoxSeq, taskChainRlanned, taskDbCode, taskDbName, taskState, manifestWaybillCount, scanImagesDate,
+                        isManualScanned, isManualScanningType, taskBoxSeq, taskChainPlanned, taskDbCode, taskDbName, taskState, manifestWaybillCount, scanImagesDate,
                         taskSource, accountGroup, adhoc, taskShipperCode, taskShipperName, taskArea, taskStartDateTime, taskBooking, destinationDateTimeBefore, taskRemarks,
                         recipientName, recipientContactName, recipientBuilding, recipientStreet, recipientCounty, recipientTown, recipientSuburb, recipientCity, recipientProvince, recipientPostcode, recipientTelephone,
                         createdDateTime, createBy, modifiedDateTime, isAncillaryRequired, isBillable, taskProfile, taskTCID, accountReference, openZone, "", "", "", "",
@@ -1325,7 +1325,7 @@ namespace LANRITOR.BusinessLayer.Facade
                     }
                 }
 
-                string shipmentReference = string.Empty;
+                string shipmentTypeCode = string.Empty;
 
                 unitPickQty = 0;
                 for (int shipmentCount = 0; shipmentCount < shipmentList.Count; shipmentCount++)
@@ -1335,15 +1335,15 @@ namespace LANRITOR.BusinessLayer.Facade
                     {
                         if (shipmentType.ToUpper() == "WAYBILL")
                         {
-                            shipmentReference = "WBL";
+                            shipmentTypeCode = "WBL";
                         }
                         else if (shipmentType.ToUpper() == "BAG")
                         {
-                            shipmentReference = "BAG";
+                            shipmentTypeCode = "BAG";
                         }
                         else
                         {
-                            shipmentReference = "PCL";
+                            shipmentTypeCode = "PCL";
                         }
                         string parentShmtType = shipmentList[shipmentCount]["ParentShipmentType"].InnerText;
                         waybillNumber = shipmentList[shipmentCount]["ShipmentReference"].InnerText;
@@ -1408,7 +1408,7 @@ namespace LANRITOR.BusinessLayer.Facade
                         // not reset keep earlier values. ExpectedQuantity is only overwritten when
                         // a matching reference exists.
                         shipment.TaskId = taskId;
-                        shipment.ShipmentTypeId = GetShipmentTypeIdByCode(shipmentReference.ToUpper());
+                        shipment.ShipmentTypeId = GetShipmentTypeIdByCode(shipmentTypeCode.ToUpper());
                         if (shipmentType.ToUpper() == "BAG")
                         {
                             shipment.ShipmentBarcode = shipmentList[shipmentCount]["BagNumber"].InnerText;
@@ -1640,7 +1640,7 @@ namespace LANRITOR.BusinessLayer.Facade
             string waybillId = "";
             string waybillNumber = "";
             int? clientAccountID = 1;
-            string accountRef = "";
+            string shipmentReference = "";
             DateTime? waybillDate = null;
             string taskReference = null;
             string customerReference = null;
@@ -1680,10 +1680,10 @@ namespace LANRITOR.BusinessLayer.Facade
                 if (isWaybillParcelRequired)
                     clientAccountID = 3;
             }
-            accountRef = waybillList[iWBL]["ShipmentReference"].InnerText;
+            shipmentReference = waybillList[iWBL]["ShipmentReference"].InnerText;
             // Waybill id is manifestId.shipmentReference, for example D123.WB9.
-            waybillId = manifestId + "." + accountRef;
-            waybillNumber = accountRef;
+            waybillId = manifestId + "." + shipmentReference;
+            waybillNumber = shipmentReference;
             waybillDate = Convert.ToDateTime(waybillList[iWBL]["ShipmentDate"].InnerText);
             customerReference = taskId;
             senderName = "";
@@ -1937,15 +1937,15 @@ namespace LANRITOR.BusinessLayer.Facade
                         {
                             manifestDate = DateTime.Now;
                         }
-                        int manifestCants = 0;
+                        int manifestTasks = 0;
                         noOfTasks = 0;
-                        manifestCants = order.GetElementsByTagName("DeliveryManifest")[manifestLoopCount].SelectNodes("Task").Count;
-                        for (int cantTask = 0; cantTask < manifestCants; cantTask++)
+                        manifestTasks = order.GetElementsByTagName("DeliveryManifest")[manifestLoopCount].SelectNodes("Task").Count;
+                        for (int taskCount = 0; taskCount < manifestTasks; taskCount++)
                         {
-                            noOfTasks = noOfTasks + order.GetElementsByTagName("DeliveryManifest")[manifestLoopCount].SelectNodes("Task").Item(cantTask).SelectNodes("Waybill").Count;
+                            noOfTasks = noOfTasks + order.GetElementsByTagName("DeliveryManifest")[manifestLoopCount].SelectNodes("Task").Item(taskCount).SelectNodes("Waybill").Count;
                         }
                         // The manifest is inserted before the driver is known, with no user or
-                        // route. It is deleted at 1804 if the driver has no matching user.
+                        // route. It is deleted below if the driver has no matching user.
                         manifest = new Manifest(manifestId, manifestName, new int?(companyId), new DateTime?(manifestDate), new int?(noOfTasks), debriefBranchCode, default(int?), default(int?), _vehicleUsed, new int?(_regionId));
                         // If the insert fails, for example for an existing manifest, that
                         // manifest's tasks are skipped.
@@ -1970,7 +1970,7 @@ namespace LANRITOR.BusinessLayer.Facade
                             // the code.
                             routeCode = mfst.GetRouteId(routeCode, defaultBranchCode);
                         }
-                        for (int taskCount = 0; taskCount < manifestCants; taskCount++)
+                        for (int taskCount = 0; taskCount < manifestTasks; taskCount++)
                         {
                             if (order.GetElementsByTagName("DeliveryManifest").Item(manifestLoopCount).SelectNodes("Task").Item(taskCount).SelectNodes("Waybill").Count > 0)
                             {
@@ -2459,7 +2459,7 @@ namespace LANRITOR.BusinessLayer.Facade
                     if (writewebserviceCalls)
                     {
                         // A failure to parse or save the response file is ignored. The same
-                        // payload is parsed again at 2289, and there a failure is fatal.
+                        // payload is parsed again below, and there a failure is fatal.
                         reqxmlDcmnt.LoadXml(outputData);
                         reqxmlDcmnt.Save(folderwebserviceCallRoot + strFolderPATH + "res.xml");
                     }
@@ -2887,7 +2887,7 @@ namespace LANRITOR.BusinessLayer.Facade
                         mfst.HoldFullCollManifestByManifestID(manifestId);
                     }
                 }
-                string resultMessage = mfst.insertLastwebserviceCall("HoldCollManifest", Convert.ToDateTime(todate));
+                string resultMessage = mfst.insertLastwebserviceCall("HoldCollManifest", todate);
 
                 return "Success";
 
@@ -2977,7 +2977,7 @@ namespace LANRITOR.BusinessLayer.Facade
                         mfst.HoldFullCollManifestByManifestID(manifestId);
                     }
                 }
-                string resultMessage = mfst.insertLastwebserviceCall("HoldDelManifest", Convert.ToDateTime(todate));
+                string resultMessage = mfst.insertLastwebserviceCall("HoldDelManifest", todate);
 
                 return "Success";
 
@@ -3009,10 +3009,10 @@ namespace LANRITOR.BusinessLayer.Facade
         /// <param name="_lanritorUserID">LANRITOR User identifier</param>
         /// <param name="_manifestId">Manifest identifier</param>
         /// <param name="_routeId">Route identifier</param>
-        /// <param name="_branchCode">Branch code</param>
+        /// <param name="_branchId">Branch identifier</param>
         /// <param name="_taskIter">Task iterator</param>
         public void getTask(XmlNodeList taskList, string _lanritorUserID,
-            string _manifestId, string _routeId, string _branchCode, int _taskIter)
+            string _manifestId, string _routeId, string _branchId, int _taskIter)
         {
             IList<Task> tasks = new List<Task>();
             Task task = null;
@@ -3051,7 +3051,7 @@ namespace LANRITOR.BusinessLayer.Facade
             bool? isManualScanned = null;
             string isManualScanningType = "";
             int? taskBoxSeq = null;
-            string taskChainRlanned = "";
+            string taskChainPlanned = "";
             string taskDbCode = null;
             string taskDbName = null;
             int? taskState = 1;
@@ -3103,7 +3103,7 @@ namespace LANRITOR.BusinessLayer.Facade
             {
                 string autoLinkTasks = "NO";
                 ManifestDao manifestDao = new ManifestDao();
-                branchId = string.IsNullOrEmpty(_branchCode) ? 0 : Convert.ToInt32(_branchCode);
+                branchId = string.IsNullOrEmpty(_branchId) ? 0 : Convert.ToInt32(_branchId);
                 // _routeId must be numeric or empty. Any other text throws, and no task from this
                 // list is created.
                 routeId = string.IsNullOrEmpty(_routeId.ToString()) ? 0 : Convert.ToInt32(_routeId);
@@ -3188,7 +3188,7 @@ namespace LANRITOR.BusinessLayer.Facade
                     task = new Task(taskId, lanritorUserID, taskTypeId, serviceTypeID, taskStatusId, manifestID, branchId, routeId, taskRouteSequence, isActive,
                         senderName, senderContactName, senderBuilding, senderStreet, senderCounty, senderTown, senderSuburb, senderCity, senderProvince, senderPostcode, senderTelephone, senderCountry,
                         taskDestinationDateTime, taskInstructions, taskValue, taskCoidextax, taskQuantity, taskDoNotLinkWaybills, isCollectAndDeliver, staffSignature, signatoryName, signatoryDateTime,
-                        isManualScanned, isManualScanningType, taskBoxSeq, taskChainRlanned, taskDbCode, taskDbName, taskState, manifestWaybillCount, scanImagesDate,
+                        isManualScanned, isManualScanningType, taskBoxSeq, taskChainPlanned, taskDbCode, taskDbName, taskState, manifestWaybillCount, scanImagesDate,
                         taskSource, accountGroup, adhoc, taskShipperCode, taskShipperName, taskArea, taskStartDateTime, taskBooking, destinationDateTimeBefore, taskRemarks,
                         recipientName, recipientContactName, recipientBuilding, recipientStreet, recipientCounty, recipientTown, recipientSuburb, recipientCity, recipientProvince, recipientPostcode, recipientTelephone,
                         createdDateTime, createBy, modifiedDateTime, isAncillaryRequired, isBillable, taskProfile, taskTCID, accountReference, openZone, "", "", "", shipperReference,
@@ -3396,8 +3396,7 @@ namespace LANRITOR.BusinessLayer.Facade
             }
 
             // One session id groups all attribute rows written for this waybill.
-            Guid _unitAttributeSessionId = Guid.NewGuid();
-            string unitAttributeSessionId = _unitAttributeSessionId.ToString();
+            string unitAttributeSessionId = Guid.NewGuid().ToString();
             if (_waybillFlag == "Expected")
             {
                 // Only the last parcel's id is checked. If it already exists, the whole batch is
@@ -3423,10 +3422,10 @@ namespace LANRITOR.BusinessLayer.Facade
         /// <param name="taskList">Task XML list</param>
         /// <param name="_lanritorUserID">LANRITOR user identifier</param>
         /// <param name="_manifestId">Manifest identifier</param>
-        /// <param name="_routeCode">Route code</param>
-        /// <param name="_branchCode">Branch code</param>
+        /// <param name="_routeId">Route identifier</param>
+        /// <param name="_branchId">Branch identifier</param>
         /// <param name="_taskIter">Task iterator</param>
-        public void getCollTask(XmlNodeList taskList, string _lanritorUserID, string _manifestId, string _routeCode, string _branchCode, int _taskIter)
+        public void getCollTask(XmlNodeList taskList, string _lanritorUserID, string _manifestId, string _routeId, string _branchId, int _taskIter)
         {
             IList<Task> tasks = new List<Task>();
             Task task = null;
@@ -3436,8 +3435,8 @@ namespace LANRITOR.BusinessLayer.Facade
             int? serviceTypeID = 0;
             int? taskStatusId = 0;
             string manifestID = "";
-            int? branchId = string.IsNullOrEmpty(_branchCode) ? 0 : Convert.ToInt32(_branchCode);
-            int? routeId = string.IsNullOrEmpty(_routeCode.ToString()) ? 0 : Convert.ToInt32(_routeCode);
+            int? branchId = string.IsNullOrEmpty(_branchId) ? 0 : Convert.ToInt32(_branchId);
+            int? routeId = string.IsNullOrEmpty(_routeId.ToString()) ? 0 : Convert.ToInt32(_routeId);
             int? taskRouteSequence = 0;
             bool? isActive = true;
             string senderName = "";
@@ -3465,7 +3464,7 @@ namespace LANRITOR.BusinessLayer.Facade
             bool? isManualScanned = null;
             string isManualScanningType = "";
             int? taskBoxSeq = null;
-            string taskChainRlanned = "";
+            string taskChainPlanned = "";
             string taskDbCode = null;
             string taskDbName = null;
             int? taskState = 1;
@@ -3598,7 +3597,7 @@ namespace LANRITOR.BusinessLayer.Facade
                     task = new Task(taskId, lanritorUserID, taskTypeId, serviceTypeID, taskStatusId, manifestID, branchId, routeId, taskRouteSequence, isActive,
                        senderName, senderContactName, senderBuilding, senderStreet, senderCounty, senderTown, senderSuburb, senderCity, senderProvince, senderPostcode, senderTelephone, senderCountry,
                        taskDestinationDateTime, taskInstructions, taskValue, taskCoidextax, taskQuantity, taskDoNotLinkWaybills, isCollectAndDeliver, staffSignature, signatoryName, signatoryDateTime,
-                       isManualScanned, isManualScanningType, taskBoxSeq, taskChainRlanned, taskDbCode, taskDbName, taskState, manifestWaybillCount, scanImagesDate,
+                       isManualScanned, isManualScanningType, taskBoxSeq, taskChainPlanned, taskDbCode, taskDbName, taskState, manifestWaybillCount, scanImagesDate,
                        taskSource, accountGroup, adhoc, taskShipperCode, taskShipperName, taskArea, taskStartDateTime, taskBooking, destinationDateTimeBefore, taskRemarks,
                        recipientName, recipientContactName, recipientBuilding, recipientStreet, recipientCounty, recipientTown, recipientSuburb, recipientCity, recipientProvince, recipientPostcode, recipientTelephone,
                        createdDateTime, createBy, modifiedDateTime, isAncillaryRequired, isBillable, taskProfile, taskTCID, accountReference, openZone, collectReference, "", "", "",
@@ -3622,7 +3621,7 @@ namespace LANRITOR.BusinessLayer.Facade
                         getCollectionWaybill(waybillList, _manifestId, taskId, deliveryInstructions, recipientName, senderName);
                     }
                     if (isCollDownLogRequired)
-                        lookupDao.InsertLogEvents("getCollManifest:", taskId, string.Empty, string.Empty, " Collection task " + taskId.ToString() + " created", "FW Integraton Service", "COllection Info", "", string.Empty);
+                        lookupDao.InsertLogEvents("getCollManifest:", taskId, string.Empty, string.Empty, " Collection task " + taskId + " created", "FW Integraton Service", "COllection Info", "", string.Empty);
                 }
                 if (isCollDownLogRequired)
                     lookupDao.InsertLogEvents("getCollManifest:", string.Empty, string.Empty, string.Empty, " Collection manifest task creation Ended", "FW Integraton Service", "COllection Info", "", string.Empty);
