@@ -65,17 +65,17 @@ namespace LANRITOR.BusinessLayer.Facade
 
                 xmlDoc.LoadXml(xmlInput);
                 FWV7APIService collDebSrv = new FWV7APIService();
-                int strTimeout = Convert.ToInt32(ConfigurationManager.AppSettings["COLLWSTimeout"]);
+                int timeout = Convert.ToInt32(ConfigurationManager.AppSettings["COLLWSTimeout"]);
                 
-                if (strTimeout != 0)
-                collDebSrv.Timeout = strTimeout;
+                if (timeout != 0)
+                collDebSrv.Timeout = timeout;
 
                 bool writelogs = Convert.ToBoolean(ConfigurationManager.AppSettings["writeWebserviceCallsDebrief_Col"].ToString());
                 string writefolder = ConfigurationManager.AppSettings["webserviceCallsFolderDebrief_Col"].ToString();
 
                 string currDate = DateTime.Now.ToString(ConfigurationManager.AppSettings.Get("FolderDateFormatWithFull"));
 
-                XmlDocument xx = new XmlDocument();
+                XmlDocument responseDoc = new XmlDocument();
 
                 if (writelogs) xmlDoc.Save(writefolder + currDate + "req.xml");
 
@@ -88,8 +88,8 @@ namespace LANRITOR.BusinessLayer.Facade
 
                 if (writelogs && !string.IsNullOrEmpty(errorOut))
                 {
-                    xx.LoadXml(errorOut);
-                    xx.Save(writefolder + currDate + "res.xml");
+                    responseDoc.LoadXml(errorOut);
+                    responseDoc.Save(writefolder + currDate + "res.xml");
                 }
 
                 if (string.IsNullOrEmpty(errorOut))
@@ -176,23 +176,23 @@ namespace LANRITOR.BusinessLayer.Facade
                 bool writelogs = Convert.ToBoolean(ConfigurationManager.AppSettings["writeWebserviceCallsAdhoc_Col"].ToString());
                 string writefolder = ConfigurationManager.AppSettings["webserviceCallsFolderAdhoc_Col"].ToString();
                 string currDate = DateTime.Now.ToString(ConfigurationManager.AppSettings.Get("FolderDateFormatWithFull"));
-                XmlDocument xx = new XmlDocument();
+                XmlDocument responseDoc = new XmlDocument();
 
                 if (writelogs) xmlDoc.Save(writefolder + currDate + "req.xml");
                
-                string SOName = "";
+                string outputData = "";
 
-                var result = adhocCollMenSrv.fwwscolman(euserID, ePassword, xmlDoc.InnerXml, out SOName, out errorOut);
+                var result = adhocCollMenSrv.fwwscolman(euserID, ePassword, xmlDoc.InnerXml, out outputData, out errorOut);
 
                 XmlDocument xmlUpdTskDoc = new XmlDocument();
-                if (!string.IsNullOrEmpty(SOName))
+                if (!string.IsNullOrEmpty(outputData))
                 {
                     if (writelogs)
                     {
-                        xx.LoadXml(SOName);
-                        xx.Save(writefolder + currDate + "res.xml");
+                        responseDoc.LoadXml(outputData);
+                        responseDoc.Save(writefolder + currDate + "res.xml");
                     }
-                    xmlUpdTskDoc.LoadXml(SOName);
+                    xmlUpdTskDoc.LoadXml(outputData);
                     UpdateTaskDebrief(xmlUpdTskDoc, taskId);
                 }
 
@@ -248,23 +248,23 @@ namespace LANRITOR.BusinessLayer.Facade
                 bool writelogs = Convert.ToBoolean(ConfigurationManager.AppSettings["writeWebserviceCallsAdhoc_Col"].ToString());
                 string writefolder = ConfigurationManager.AppSettings["webserviceCallsFolderAdhoc_Col"].ToString();
                 string currDate = DateTime.Now.ToString(ConfigurationManager.AppSettings.Get("FolderDateFormatWithFull"));
-                XmlDocument xx = new XmlDocument();
+                XmlDocument responseDoc = new XmlDocument();
 
                 if(writelogs)    xmlDoc.Save(writefolder + currDate + "req.xml");
 
-                string SOName = "";
+                string outputData = "";
 
-                var result = adhocCollMenSrv.fwwbscolrq(euserID, ePassword, xmlDoc.InnerXml, out SOName, out errorOut);
+                var result = adhocCollMenSrv.fwwbscolrq(euserID, ePassword, xmlDoc.InnerXml, out outputData, out errorOut);
               
-                if (!string.IsNullOrEmpty(SOName))
+                if (!string.IsNullOrEmpty(outputData))
                 {
                     if (writelogs)
                     {
-                        xx.LoadXml(SOName);
-                        xx.Save(writefolder + currDate + "res.xml");
+                        responseDoc.LoadXml(outputData);
+                        responseDoc.Save(writefolder + currDate + "res.xml");
                     }
                     XmlDocument xmlTaskRef = new XmlDocument();
-                    xmlTaskRef.LoadXml(SOName);
+                    xmlTaskRef.LoadXml(outputData);
                     var errMsg = xmlTaskRef.GetElementsByTagName("ErrorDescription").Item(0).InnerText;
 
                     if (errMsg != "")
@@ -281,7 +281,7 @@ namespace LANRITOR.BusinessLayer.Facade
             }
         }
 
-        void UpdateTaskReference(XmlDocument xmlDoc, string errour)
+        void UpdateTaskReference(XmlDocument xmlDoc, string errorOut)
         {
             int collCount = 0;
             string collNum = "";
@@ -298,7 +298,7 @@ namespace LANRITOR.BusinessLayer.Facade
                 collNum = xmlDoc.GetElementsByTagName("CollectionRequest")[i].ChildNodes[1].InnerText;
                 ErrDesc = xmlDoc.GetElementsByTagName("ErrorDescription").Item(i).InnerText;
 
-                if (!errour.Contains(collNum) || ErrDesc.Contains("The collection address could not be validated"))
+                if (!errorOut.Contains(collNum) || ErrDesc.Contains("The collection address could not be validated"))
                     objDAL.updateTaskReference(taskRef, collNum);
             }
         }
@@ -571,7 +571,7 @@ namespace LANRITOR.BusinessLayer.Facade
                 bool writelogs = Convert.ToBoolean(ConfigurationManager.AppSettings["writeWebserviceCallsDebrief_Del"].ToString());
                 string writefolder = ConfigurationManager.AppSettings["webserviceCallsFolderDebrief_Del"].ToString();
                 string currDate = DateTime.Now.ToString(ConfigurationManager.AppSettings["FolderDateFormatWithFull"].ToString());
-                XmlDocument xx = new XmlDocument();
+                XmlDocument responseDoc = new XmlDocument();
 
                 try
                 {
@@ -580,10 +580,10 @@ namespace LANRITOR.BusinessLayer.Facade
                 }
                 catch
                 { }
-                int strTimeout = Convert.ToInt32(ConfigurationManager.AppSettings["WSTimeout"]);
+                int timeout = Convert.ToInt32(ConfigurationManager.AppSettings["WSTimeout"]);
 
-                if (strTimeout != 0)
-                    delSrvDailyCall.Timeout = strTimeout;
+                if (timeout != 0)
+                    delSrvDailyCall.Timeout = timeout;
 
                 var strtDttm = DateTime.Now.ToString();
 
@@ -602,8 +602,8 @@ namespace LANRITOR.BusinessLayer.Facade
                     {
                         if (writelogs)
                         {
-                            xx.LoadXml(errorOut);
-                            xx.Save(writefolder + currDate + "res.xml");
+                            responseDoc.LoadXml(errorOut);
+                            responseDoc.Save(writefolder + currDate + "res.xml");
                         }
                     }
                     catch
@@ -626,35 +626,27 @@ namespace LANRITOR.BusinessLayer.Facade
 
         public IList<CollectionDetail> getDebriefCollManifest()
         {
-            DebriefManifestDao objFMErp = new DebriefManifestDao();
-            IList<CollectionDetail> coll = objFMErp.getDebriefCollManifest();
-
-            return coll;
+            DebriefManifestDao objDAL = new DebriefManifestDao();
+            return objDAL.getDebriefCollManifest();
         }
 
         public IList<DeliverySheetDebrief> getDeliverySheetDebrief(out int taskTypeId, out string taskProfile)
         {
             DebriefManifestDao objDAL = new DebriefManifestDao();
-            IList<DeliverySheetDebrief> coll = objDAL.getDeliverySheetDebrief(out taskTypeId, out taskProfile);
-
-            return coll;
+            return objDAL.getDeliverySheetDebrief(out taskTypeId, out taskProfile);
 
         }
 
         public IList<AdhocCollection> getAdhocCollection()
         {
-            DebriefManifestDao objFMErp = new DebriefManifestDao();
-            IList<AdhocCollection> coll = objFMErp.getAdhocCollection();
-
-            return coll;
+            DebriefManifestDao objDAL = new DebriefManifestDao();
+            return objDAL.getAdhocCollection();
         }
 
         public IList<AdhocCollManifest> GetAdhocCollManifest(out string taskId)
         {
-            DebriefManifestDao objFMErp = new DebriefManifestDao();
-            IList<AdhocCollManifest> coll = objFMErp.GetAdhocCollManifest(out taskId);
-
-            return coll;
+            DebriefManifestDao objDAL = new DebriefManifestDao();
+            return objDAL.GetAdhocCollManifest(out taskId);
         }
 
         public void EditWaybill(string restServcieURL, string eUserID, string ePassword, out string errorOut)
@@ -992,19 +984,17 @@ namespace LANRITOR.BusinessLayer.Facade
 
         internal MobileEvents GetEOTDebriefMobileEvent(out string branchCode)
         {
-            DebriefManifestDao objFMErp = new DebriefManifestDao();
-            MobileEvents objMobileVal = objFMErp.GetEOTDebriefMobileEvent(out branchCode);
-
-            return objMobileVal;
+            DebriefManifestDao objDAL = new DebriefManifestDao();
+            return objDAL.GetEOTDebriefMobileEvent(out branchCode);
         }
 
         public void SOTDebriefMobileEvent(string restServcieURL, string userID, string password, out string errorOut)
         {
             try
             {
-                DebriefManifestDao objFMErp = new DebriefManifestDao();
+                DebriefManifestDao objDAL = new DebriefManifestDao();
                 string branchCode = string.Empty;
-                var lstSOTEvents = objFMErp.GetSOTDebriefEvent(ref branchCode);
+                var lstSOTEvents = objDAL.GetSOTDebriefEvent(ref branchCode);
                 errorOut = "";
                 if (lstSOTEvents == null)
                     return;
@@ -1111,7 +1101,7 @@ namespace LANRITOR.BusinessLayer.Facade
                     {
                         if (sResponse.StatusCode == HttpStatusCode.OK)
                         {
-                            objFMErp.updateEventById(detail.EventId);
+                            objDAL.updateEventById(detail.EventId);
 
                             if (sResponse.Headers.Count > 0)
                             {
