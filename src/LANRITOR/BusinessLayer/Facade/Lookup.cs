@@ -116,7 +116,7 @@ namespace LANRITOR.BusinessLayer.Facade
             int DepotID = 0;
             int VehicleTypeID = 0;
             bool IsRented = false;
-            int DiverID = 0;
+            int DriverID = 0;
             decimal LicenceDisk = 0;
             int KMPerLtr=0;
             IList<LANRITOR.BusinessLayer.BusinessObjects.Vehicle> lstVehicle = new List<LANRITOR.BusinessLayer.BusinessObjects.Vehicle>();
@@ -139,7 +139,7 @@ namespace LANRITOR.BusinessLayer.Facade
                     
                     // Only the registration number and reading vary per vehicle. The other
                     // constructor arguments stay at the defaults declared above for every item.
-                    oVehicle = new LANRITOR.BusinessLayer.BusinessObjects.Vehicle(RegistrationNumber, vehicleType, DepotID, VehicleTypeID, IsRented, DiverID, LicenceDisk, KMPerLtr);
+                    oVehicle = new LANRITOR.BusinessLayer.BusinessObjects.Vehicle(RegistrationNumber, vehicleType, DepotID, VehicleTypeID, IsRented, DriverID, LicenceDisk, KMPerLtr);
                     lstVehicle.Add(oVehicle);
 
                 }
@@ -208,7 +208,7 @@ namespace LANRITOR.BusinessLayer.Facade
             XmlDocument xmlDoc = new XmlDocument();
             string ReturnReasonCode = "";
             string ReturnReasonDescription = "";
-            IList<LANRITOR.BusinessLayer.BusinessObjects.Route> lstroute = new List<LANRITOR.BusinessLayer.BusinessObjects.Route>();
+            IList<LANRITOR.BusinessLayer.BusinessObjects.Route> lstReturnReason = new List<LANRITOR.BusinessLayer.BusinessObjects.Route>();
             errorOut = "";
 
             try
@@ -222,9 +222,9 @@ namespace LANRITOR.BusinessLayer.Facade
                 {
                     ReturnReasonCode = xmlDoc.GetElementsByTagName("ReturnReason")[i]["ReturnReasonCode"].InnerText;
                     ReturnReasonDescription = xmlDoc.GetElementsByTagName("ReturnReason")[i]["ReturnReasonDescription"].InnerText;                  
-                    lstroute.Add(new LANRITOR.BusinessLayer.BusinessObjects.Route(0, 0, ReturnReasonDescription, ReturnReasonCode));
+                    lstReturnReason.Add(new LANRITOR.BusinessLayer.BusinessObjects.Route(0, 0, ReturnReasonDescription, ReturnReasonCode));
                 }
-                return lstroute;
+                return lstReturnReason;
             }
             catch (Exception ex)
             {
@@ -312,7 +312,7 @@ namespace LANRITOR.BusinessLayer.Facade
         /// Unlike the other insert methods, this one returns the data layer's own result when no
         /// exception is thrown. It returns false only when an exception occurs.
         /// </summary>
-        public bool zzInsertWSCallLog(string WSMethodName, string ParameterNames, string ParmeterValues, string OutputData, string OutputError, DateTime CalDateTime)
+        public bool zzInsertWSCallLog(string WSMethodName, string ParameterNames, string ParameterValues, string OutputData, string OutputError, DateTime CallDateTime)
         {
             LANRITOR.DataLayer.DataObjects.LookupDao oLookupDao = new LANRITOR.DataLayer.DataObjects.LookupDao();
 
@@ -320,7 +320,7 @@ namespace LANRITOR.BusinessLayer.Facade
             {
                 //Insert into Table
                 
-                return oLookupDao.InsertWSCallLog(WSMethodName, ParameterNames, ParmeterValues, OutputData, OutputError, CalDateTime);
+                return oLookupDao.InsertWSCallLog(WSMethodName, ParameterNames, ParameterValues, OutputData, OutputError, CallDateTime);
 
               
             }

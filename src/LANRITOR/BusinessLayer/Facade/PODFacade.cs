@@ -21,7 +21,7 @@ namespace LANRITOR.BusinessLayer.Facade
         {
             errorOut = "";
             int noOfDays = 1;
-            int noOfDaysToPOD = 0;
+            int updatedCount = 0;
             try
             {
                 try
@@ -50,13 +50,13 @@ namespace LANRITOR.BusinessLayer.Facade
                 string taskID = "";
                 string newIDNumber = "";
                 string eventDate = "";
-                DateTime? podTimeValue1 = DateTime.MinValue;
+                DateTime? eventTime = DateTime.MinValue;
 
-                string endorserName1 = "";
-                string newIDNumber1 = "";
-                string eventDate1 = "";
-                DateTime? podTimeValue2 = DateTime.MinValue;
-                string endorserNameReset = "";
+                string endorserName = "";
+                string prevIDNumber = "";
+                string prevEventDate = "";
+                DateTime? prevEventTime = DateTime.MinValue;
+                string prevEndorserName = "";
                 int count = 0;
 
                 DataView dv = ds.Tables[0].DefaultView;
@@ -72,36 +72,36 @@ namespace LANRITOR.BusinessLayer.Facade
                     taskID = podInfo["Task_Id"].ToString();
                     newIDNumber = podInfo["Identity_Number"].ToString();
                     eventDate = podInfo["Event_Datetime"].ToString();
-                    podTimeValue1 = DateTime.Parse(eventDate);
+                    eventTime = DateTime.Parse(eventDate);
                     // This assumes the text form of the date is at least 16 characters long. A
                     // shorter string throws and is handled by the outer catch. The trimmed value
-                    // is only kept in eventDate1.
+                    // is only kept in prevEventDate.
                     eventDate = eventDate.Substring(0, 16);
-                    endorserName1 = podInfo["Endorser_Name"].ToString();
+                    endorserName = podInfo["Endorser_Name"].ToString();
 
-                    // On the first row podTimeValue2 is DateTime.MinValue, so the difference is
+                    // On the first row prevEventTime is DateTime.MinValue, so the difference is
                     // huge and the row always becomes the reference.
-                    TimeSpan? differenceInTime = podTimeValue1 - podTimeValue2;
+                    TimeSpan? differenceInTime = eventTime - prevEventTime;
 
                     // A row inherits the remembered ID number only when it has the same endorser,
                     // was logged less than 2 seconds after the remembered row, has no ID number of
                     // its own, and the remembered row had one. Example: rows at 10:00:00.5 and
                     // 10:00:01.9 differ by 1.4 s and qualify. A gap of 2.0 s or more does not.
-                    if (endorserName1 == endorserNameReset && (differenceInTime.Value.TotalSeconds < 2 && newIDNumber == "") && newIDNumber1 != "")
+                    if (endorserName == prevEndorserName && (differenceInTime.Value.TotalSeconds < 2 && newIDNumber == "") && prevIDNumber != "")
                     {
-                        podDao.updateLinkedIdentityNumbers(taskID, newIDNumber1);
+                        podDao.updateLinkedIdentityNumbers(taskID, prevIDNumber);
 
-                        noOfDaysToPOD++;
+                        updatedCount++;
                     }
                     else
                     {
                         // Any row that does not inherit becomes the new reference row, even one
                         // with a blank ID number. A blank reference can never pass on a number,
-                        // because the match requires newIDNumber1 to be non-empty.
-                        newIDNumber1 = newIDNumber;
-                        eventDate1 = eventDate;
-                        endorserNameReset = endorserName1;
-                        podTimeValue2 = podTimeValue1;
+                        // because the match requires prevIDNumber to be non-empty.
+                        prevIDNumber = newIDNumber;
+                        prevEventDate = eventDate;
+                        prevEndorserName = endorserName;
+                        prevEventTime = eventTime;
                     }
 
                 }
@@ -120,7 +120,7 @@ namespace LANRITOR.BusinessLayer.Facade
         public bool savePOD(string euserID, string ePassword, string eventName, out string errorOut)
         {
             errorOut = "";
-            string Count = "";
+            string outputData = "";
             int noOfDays = 1;
             try
             {
@@ -151,9 +151,9 @@ namespace LANRITOR.BusinessLayer.Facade
             string parcelIDs = "";
             string prevParcelID = "";
             string taskProfile = string.Empty;
-            string taskProfile1 = string.Empty;
-            string taskId1 = string.Empty;
-            string shipmentId1 = string.Empty;
+            string taskId = string.Empty;
+            string prevTaskId = string.Empty;
+            string shipmentId = string.Empty;
             string prevShipmentID = string.Empty;
             string eventId = string.Empty;
             string endPoint = string.Empty;
@@ -164,21 +164,21 @@ namespace LANRITOR.BusinessLayer.Facade
             foreach (DataRow row1 in ds.Tables[0].Rows)
             {
                 taskProfile = row1["Task_Profile"].ToString();
-                taskProfile1 = row1["Task_Id"].ToString();
-                shipmentId1 = row1["Shipment_ID"].ToString();
+                taskId = row1["Task_Id"].ToString();
+                shipmentId = row1["Shipment_ID"].ToString();
 
                 // The first row of each task builds a record. For shipment-style profiles it
                 // becomes a shipment POD. Otherwise its parcel either joins the last waybill POD,
                 // when the waybill barcodes match, or starts a new one.
-                if (taskId1 != taskProfile1)
+                if (prevTaskId != taskId)
                 {
-                    taskId1 = taskProfile1;
-                    prevShipmentID = shipmentId1;
+                    prevTaskId = taskId;
+                    prevShipmentID = shipmentId;
 
                     if (taskProfile == "WAYBILLQTY" || taskProfile == "WAYBILL" || taskProfile == "BAG")
                     {
                         noOfShipments = 1;
-                        AddShimentPodInfo(row1, _lstShmtPOD, noOfShipments);
+                        AddShipmentPodInfo(row1, _lstShmtPOD, noOfShipments);
                     }
                     else
                     {
@@ -224,13 +224,13 @@ namespace LANRITOR.BusinessLayer.Facade
                     // A later row for the same task but a different shipment adds another shipment
                     // POD for shipment-style profiles. A non-shipment profile in this branch is
                     // dropped silently.
-                    if (prevShipmentID != shipmentId1)
+                    if (prevShipmentID != shipmentId)
                     {
                         if (taskProfile == "WAYBILLQTY" || taskProfile == "WAYBILL" || taskProfile == "BAG")
                         {
                             noOfShipments = 1;
-                            AddShimentPodInfo(row1, _lstShmtPOD, noOfShipments);
-                            prevShipmentID = shipmentId1;
+                            AddShipmentPodInfo(row1, _lstShmtPOD, noOfShipments);
+                            prevShipmentID = shipmentId;
                         }
                     }
                     else
@@ -241,7 +241,7 @@ namespace LANRITOR.BusinessLayer.Facade
                         podDao.updatePODEventById(eventId, 999);//status = 999
 
                     }
-                } //if (taskId1 != taskProfile1)
+                } //if (prevTaskId != taskId)
 
             }//foreach row
 
@@ -329,24 +329,24 @@ namespace LANRITOR.BusinessLayer.Facade
                     if (WSTimeout != 0)
                         v7FWAPI.Timeout = WSTimeout;
 
-                    v7FWAPI.fwwbsPOD(euserID, ePassword, requestDoc.InnerXml, out Count, out errorOut);
+                    v7FWAPI.fwwbsPOD(euserID, ePassword, requestDoc.InnerXml, out outputData, out errorOut);
                 }
                 else
                 {
                     endPoint = "fwWaybillPOD";
-                    v7FWAPI.fwWaybillPOD(euserID, ePassword, requestDoc.InnerXml, out Count, out errorOut);
+                    v7FWAPI.fwWaybillPOD(euserID, ePassword, requestDoc.InnerXml, out outputData, out errorOut);
                 }
 
                 //test debug
                 if (writeWebserviceCallsPODTxt)
-                    File.WriteAllText(callsFolder + thisCallFolder + "res.txt", Count);
+                    File.WriteAllText(callsFolder + thisCallFolder + "res.txt", outputData);
 
                 // The reply is written to disk whether or not debugging is on. An empty reply
                 // triggers a wait of the configured POD time before returning, which throttles the
                 // next run.
-                if (!string.IsNullOrEmpty(Count))
+                if (!string.IsNullOrEmpty(outputData))
                 {
-                    responseDoc.LoadXml(Count);
+                    responseDoc.LoadXml(outputData);
                     responseDoc.Save(callsFolder + thisCallFolder + "res.xml");
                 }
                 else
@@ -362,9 +362,9 @@ namespace LANRITOR.BusinessLayer.Facade
                 // exceptions return false.
                 if (errorOut == "")
                 {
-                    if (!string.IsNullOrEmpty(Count))
+                    if (!string.IsNullOrEmpty(outputData))
                     {
-                        UpdatePod(Count, taskProfile);
+                        UpdatePod(outputData, taskProfile);
                     }
                 }
                 // The waybill PODs of a mixed batch follow, and the caller gets both errors.
@@ -395,7 +395,7 @@ namespace LANRITOR.BusinessLayer.Facade
         /// shipments without WAYBILLQTY, the child shipments from the database are then appended to
         /// that same entry.
         /// </summary>
-        private void AddShimentPodInfo(DataRow row, List<ShmtPODInfo> lstShmtPODInfo, int noOfShipments)
+        private void AddShipmentPodInfo(DataRow row, List<ShmtPODInfo> lstShmtPODInfo, int noOfShipments)
         {
 
             string taskProfile = row["Task_Profile"].ToString();
@@ -497,7 +497,7 @@ namespace LANRITOR.BusinessLayer.Facade
             }
 
 
-        } // private void AddShimentPodInfo
+        } // private void AddShipmentPodInfo
 
         /// <summary>
         /// Adds one child shipment to the last ShmtPODInfo in the list. The caller must have added
@@ -528,7 +528,7 @@ namespace LANRITOR.BusinessLayer.Facade
         public bool savePODPending(string euserID, string ePassword, out string errorOut)
         {
             errorOut = "";
-            string Count = "";
+            string outputData = "";
             int noOfDays = 1;
             try
             {
@@ -600,7 +600,7 @@ namespace LANRITOR.BusinessLayer.Facade
 
                 //populate the request with V7 data
                 requestDoc.LoadXml(serializedInput);
-                v7FWAPI.fwWaybillPOD(euserID, ePassword, requestDoc.InnerXml, out Count, out errorOut);
+                v7FWAPI.fwWaybillPOD(euserID, ePassword, requestDoc.InnerXml, out outputData, out errorOut);
 
                 //test debug
                 bool _writeWebserviceCallsPOD = Convert.ToBoolean(ConfigurationManager.AppSettings["writeWebserviceCallsPOD"].ToString());
@@ -611,20 +611,20 @@ namespace LANRITOR.BusinessLayer.Facade
 
                 // The reply is loaded and saved with no empty check. An empty or invalid reply
                 // throws, and the method returns false.
-                responseDoc.LoadXml(Count);
+                responseDoc.LoadXml(outputData);
                 responseDoc.Save(callsFolder + thisCallFolder + "res.xml");
                 //test log the result
                 bool logError = Convert.ToBoolean(ConfigurationManager.AppSettings["logError"].ToString());
                 if (logError && File.Exists(@"C:\test\Errors.xlsx"))
                 {
-                    File.AppendAllText(@"C:\test\Errors.xlsx", "fwWaybillPOD-OutputData:" + Count + "\r\n");
+                    File.AppendAllText(@"C:\test\Errors.xlsx", "fwWaybillPOD-OutputData:" + outputData + "\r\n");
                 }
                 // When there is no service error, UpdatePod gets an empty profile and so reads the
                 // reply in the waybill Result format.
                 if (errorOut == "")
                 {
-                    UpdatePod(Count, string.Empty);
-                    if (File.Exists("C:\\test\\Errors.xls")) File.AppendAllText(@"C:\test\Errors.xls", DateTime.Now.ToString() + ": POD Detail:" + Count + "\r\n");
+                    UpdatePod(outputData, string.Empty);
+                    if (File.Exists("C:\\test\\Errors.xls")) File.AppendAllText(@"C:\test\Errors.xls", DateTime.Now.ToString() + ": POD Detail:" + outputData + "\r\n");
                 }
                 else
                 {
@@ -842,10 +842,10 @@ namespace LANRITOR.BusinessLayer.Facade
                 string eventTime = "";
                 string eventUser = "";
                 string documentType = "";
-                string taskProfile = "";
+                string documentReference = "";
                 string eventRef = "";
 
-                string serializedInput1 = "";
+                string eventsXml = "";
                 foreach (Event _event in lstEvents)
                 {
 
@@ -860,9 +860,9 @@ namespace LANRITOR.BusinessLayer.Facade
                     // underscore. A non-empty ID without an underscore makes IndexOf return -1,
                     // and Substring then throws. An empty task ID gives an empty reference.
                     if (_event.TaskId != "")
-                        taskProfile = _event.TaskId.Substring(0, _event.TaskId.IndexOf("_"));
+                        documentReference = _event.TaskId.Substring(0, _event.TaskId.IndexOf("_"));
                     else
-                        taskProfile = "";
+                        documentReference = "";
                     eventRef = _event.EventId;
 
 
@@ -870,19 +870,19 @@ namespace LANRITOR.BusinessLayer.Facade
                     // left out. The call is still made even if no events remain.
                     if (eventCode != "")
                     {
-                        serializedInput1 = serializedInput1 + "<Event><EventCode>" + eventCode + "</EventCode>";
-                        serializedInput1 = serializedInput1 + "<EventDescription> " + eventDesc + "</EventDescription>";
-                        serializedInput1 = serializedInput1 + "<EventDate>" + eventDate + "</EventDate>";
-                        serializedInput1 = serializedInput1 + "<EventTime>" + eventTime + "</EventTime>";
-                        serializedInput1 = serializedInput1 + "<EventUserId>" + System.Security.SecurityElement.Escape(eventUser) + "</EventUserId>";
-                        serializedInput1 = serializedInput1 + "<DocumentType>" + documentType + "</DocumentType>";
-                        serializedInput1 = serializedInput1 + "<DocumentReference>" + System.Security.SecurityElement.Escape(taskProfile) + "</DocumentReference>";
-                        serializedInput1 = serializedInput1 + "<EventReference>" + System.Security.SecurityElement.Escape(eventRef) + "</EventReference>";
+                        eventsXml = eventsXml + "<Event><EventCode>" + eventCode + "</EventCode>";
+                        eventsXml = eventsXml + "<EventDescription> " + eventDesc + "</EventDescription>";
+                        eventsXml = eventsXml + "<EventDate>" + eventDate + "</EventDate>";
+                        eventsXml = eventsXml + "<EventTime>" + eventTime + "</EventTime>";
+                        eventsXml = eventsXml + "<EventUserId>" + System.Security.SecurityElement.Escape(eventUser) + "</EventUserId>";
+                        eventsXml = eventsXml + "<DocumentType>" + documentType + "</DocumentType>";
+                        eventsXml = eventsXml + "<DocumentReference>" + System.Security.SecurityElement.Escape(documentReference) + "</DocumentReference>";
+                        eventsXml = eventsXml + "<EventReference>" + System.Security.SecurityElement.Escape(eventRef) + "</EventReference>";
 
-                        serializedInput1 = serializedInput1 + "</Event>";
+                        eventsXml = eventsXml + "</Event>";
                     }
                 }
-                serializedInput = serializedInput + serializedInput1 + "</XDocument>";
+                serializedInput = serializedInput + eventsXml + "</XDocument>";
 
                 FWV7APIService v7FWAPI = new FWV7APIService();
                 // Exceptions are logged and their message returned in errorOut.
@@ -907,8 +907,7 @@ namespace LANRITOR.BusinessLayer.Facade
             eventDesc = "";
             documentType = "";
 
-            string eventType = eventTypeID;
-            switch (eventType)
+            switch (eventTypeID)
             {
                 case "34": //Task Signed
                     eventCode = "MBITSKSIG";
