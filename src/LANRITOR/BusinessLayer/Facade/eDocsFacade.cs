@@ -137,13 +137,13 @@ namespace LANRITOR.BusinessLayer.Facade
                         }
                         catch (Exception)
                         { }
-                        XmlDocument bookstore = new XmlDocument();
-                        bookstore.XmlResolver = null;
+                        XmlDocument responseXml = new XmlDocument();
+                        responseXml.XmlResolver = null;
                         if (!string.IsNullOrEmpty(response))
                         {
-                            bookstore.LoadXml(response);
+                            responseXml.LoadXml(response);
                         }
-                        return bookstore.DocumentElement;
+                        return responseXml.DocumentElement;
                     }
                     else
                     {
@@ -272,7 +272,7 @@ namespace LANRITOR.BusinessLayer.Facade
         /// Archives the POD XML as "Electronic Waybill" and stores the signature archive id in the
         /// text-data index.
         /// </summary>
-        public Boolean archiveDocument(byte[] documentData, string bagorWaybilNumber, string userName, string nodeName, string fileSuffix, string fileSize,long SigretValue)
+        public Boolean archiveDocument(byte[] documentData, string bagorWaybilNumber, string userName, string nodeName, string fileSuffix, string fileSize,long signatureArchiveId)
         {
             try
             {
@@ -282,7 +282,7 @@ namespace LANRITOR.BusinessLayer.Facade
                 string addressIdx = "";
                 string pageIdx = "";
                 string docIdfier = "";
-                string textDataIdx = SigretValue.ToString();
+                string textDataIdx = signatureArchiveId.ToString();
                 string textDataLine = "";
                 string textDataWord = "";
                 string casediteeoj = "";
@@ -322,8 +322,7 @@ namespace LANRITOR.BusinessLayer.Facade
             {
                 VpWebService vpws = new VpWebService();
                 archiveID = vpws.runVpo5("docdel", archiveID);
-                string cappid = vpws.getKey(archiveID);
-                return cappid;
+                return vpws.getKey(archiveID);
             }
             catch (Exception)
             {
@@ -336,8 +335,7 @@ namespace LANRITOR.BusinessLayer.Facade
             try
             {
                 VpWebService vpws = new VpWebService();
-                string resp = vpws.runVpo5(login1, archiveID);
-                return resp;
+                return vpws.runVpo5(login1, archiveID);
             }
             catch (Exception)
             {
@@ -359,7 +357,7 @@ namespace LANRITOR.BusinessLayer.Facade
             DateTime endorsementDatetime;
             string FWVersion = System.Configuration.ConfigurationManager.AppSettings["FWVersion"].ToString();
             string passkey ="PASSKEY_PLACEHOLDER";
-            string sentFlag ="";
+            string strFileSize ="";
             XmlElement Responsenode;
             string Customercode;  
 
@@ -426,7 +424,7 @@ namespace LANRITOR.BusinessLayer.Facade
                     byte[] bytes = stream.ToArray();
 
                     // This value is assigned but never sent in this method.
-                    sentFlag = edocsImage.GetLength(0).ToString();
+                    strFileSize = edocsImage.GetLength(0).ToString();
                      #region Usage
                    
                      long returnVal = 0;
@@ -574,22 +572,22 @@ namespace LANRITOR.BusinessLayer.Facade
                                 // lookup throws here and the per-endorsement catch logs it and
                                 // moves on to the next record.
                                 maxXML += Responsenode.InnerXml;
-                                string casediteeoj = "<Document>";
-                                casediteeoj += "<Header>";
-                                casediteeoj += "<NodeName>Proof of Deliveries</NodeName>";
-                                casediteeoj += "<DocumentIdentifier>Proof of Deliveries</DocumentIdentifier>";
-                                casediteeoj += "<PageIndex></PageIndex>";
-                                casediteeoj += "<AuxilaryIndex></AuxilaryIndex>";
-                                casediteeoj += "<AddressIndex></AddressIndex>";
-                                casediteeoj += "<AccountReference></AccountReference>";
-                                casediteeoj += "</Header>";
+                                string documentHeader = "<Document>";
+                                documentHeader += "<Header>";
+                                documentHeader += "<NodeName>Proof of Deliveries</NodeName>";
+                                documentHeader += "<DocumentIdentifier>Proof of Deliveries</DocumentIdentifier>";
+                                documentHeader += "<PageIndex></PageIndex>";
+                                documentHeader += "<AuxilaryIndex></AuxilaryIndex>";
+                                documentHeader += "<AddressIndex></AddressIndex>";
+                                documentHeader += "<AccountReference></AccountReference>";
+                                documentHeader += "</Header>";
 
                                 // Both "<Data>" and "<Waybill>" are replaced by the same header,
                                 // so a response carrying both wrappers ends up with two Header
                                 // blocks inside nested Document elements.
-                                maxXML = maxXML.Replace("<Data>", casediteeoj);
+                                maxXML = maxXML.Replace("<Data>", documentHeader);
                                 maxXML = maxXML.Replace("</Data>", "</Document>");
-                                maxXML = maxXML.Replace("<Waybill>", casediteeoj);
+                                maxXML = maxXML.Replace("<Waybill>", documentHeader);
                                 maxXML = maxXML.Replace("</Waybill>", "</Document>");
                                 // String replacements run in order on raw XML text, so each
                                 // pattern also matches inside any element or value that contains
@@ -638,66 +636,66 @@ namespace LANRITOR.BusinessLayer.Facade
                             {
                                 maxXML = "<?xml version='1.0' encoding='UTF-8' ?>";
                                 maxXML += Responsenode.InnerXml;
-                                string casediteeoj = "<Document>";
-                                casediteeoj += "<Header>";
-                                casediteeoj += "<NodeName>ewaybill</NodeName>";
-                                casediteeoj += "<DocumentIdentifier>ewaybill</DocumentIdentifier>";
-                                casediteeoj += "<PageIndex></PageIndex>";
-                                casediteeoj += "<AuxilaryIndex></AuxilaryIndex>";
-                                casediteeoj += "<AddressIndex></AddressIndex>";
-                                casediteeoj += "<AccountReference></AccountReference>";
-                                casediteeoj += "</Header>";
-                                casediteeoj += "<Line>";
-                                casediteeoj += "<dSkybillObj>0</dSkybillObj>";
-                                casediteeoj += "<iSkybillNum>1</iSkybillNum>";
-                                casediteeoj += "<iManifestNum></iManifestNum>";
-                                casediteeoj += "<SkybillPrefix/>";
-                                casediteeoj += "<SkybillNumber></SkybillNumber>";
-                                casediteeoj += "<SkybillDate></SkybillDate>";
-                                casediteeoj += "<TotalInsuranceCharge>0.00</TotalInsuranceCharge>";                                
-                                casediteeoj += "<InsuredAmount>0.00</InsuredAmount>";
-                                casediteeoj += "<TotalInsuranceCharge>0.00</TotalInsuranceCharge>";
-                                casediteeoj += "<ConsignorTelDialCode1>011</ConsignorTelDialCode1>";
-                                casediteeoj += "<ConsigneeTelDialCode1></ConsigneeTelDialCode1>";
-                                casediteeoj += "<ConsigneeTelephoneNo1></ConsigneeTelephoneNo1>";
-                                casediteeoj += "<IDNumber></IDNumber>";
+                                string documentHeader = "<Document>";
+                                documentHeader += "<Header>";
+                                documentHeader += "<NodeName>ewaybill</NodeName>";
+                                documentHeader += "<DocumentIdentifier>ewaybill</DocumentIdentifier>";
+                                documentHeader += "<PageIndex></PageIndex>";
+                                documentHeader += "<AuxilaryIndex></AuxilaryIndex>";
+                                documentHeader += "<AddressIndex></AddressIndex>";
+                                documentHeader += "<AccountReference></AccountReference>";
+                                documentHeader += "</Header>";
+                                documentHeader += "<Line>";
+                                documentHeader += "<dSkybillObj>0</dSkybillObj>";
+                                documentHeader += "<iSkybillNum>1</iSkybillNum>";
+                                documentHeader += "<iManifestNum></iManifestNum>";
+                                documentHeader += "<SkybillPrefix/>";
+                                documentHeader += "<SkybillNumber></SkybillNumber>";
+                                documentHeader += "<SkybillDate></SkybillDate>";
+                                documentHeader += "<TotalInsuranceCharge>0.00</TotalInsuranceCharge>";                                
+                                documentHeader += "<InsuredAmount>0.00</InsuredAmount>";
+                                documentHeader += "<TotalInsuranceCharge>0.00</TotalInsuranceCharge>";
+                                documentHeader += "<ConsignorTelDialCode1>011</ConsignorTelDialCode1>";
+                                documentHeader += "<ConsigneeTelDialCode1></ConsigneeTelDialCode1>";
+                                documentHeader += "<ConsigneeTelephoneNo1></ConsigneeTelephoneNo1>";
+                                documentHeader += "<IDNumber></IDNumber>";
 
-                                casediteeoj += "<Sundries>";
-                                casediteeoj += "<Sundry>";
-                                casediteeoj += "<SundryCode>TotalFeightCharge</SundryCode>";
-                                casediteeoj += "<SundryDesc>TotalFeightCharge</SundryDesc>";
-                                casediteeoj += "<SundryCharge>0</SundryCharge>";
-                                casediteeoj += "</Sundry>";
-                                casediteeoj += "<Sundry>";
-                                casediteeoj += "<SundryCode>TotalSundryCharge</SundryCode>";
-                                casediteeoj += "<SundryDesc>TotalSundryCharge</SundryDesc>";
-                                casediteeoj += "<SundryCharge>0</SundryCharge>";
-                                casediteeoj += "</Sundry>";
-                                casediteeoj += "<Sundry>";
-                                casediteeoj += "<SundryCode>TotalInsuranceCharge</SundryCode>";
-                                casediteeoj += "<SundryDesc>TotalInsuranceCharge</SundryDesc>";
-                                casediteeoj += "<SundryCharge>0</SundryCharge>";
-                                casediteeoj += "</Sundry>";
-                                casediteeoj += "<Sundry>";
-                                casediteeoj += "<SundryCode>TotalFuelCharge</SundryCode>";
-                                casediteeoj += "<SundryDesc>TotalFuelCharge</SundryDesc>";
-                                casediteeoj += "<SundryCharge>0</SundryCharge>";
-                                casediteeoj += "</Sundry>";
-                                casediteeoj += "<Sundry>";
-                                casediteeoj += "<SundryCode>TotalTaxAmount</SundryCode>";
-                                casediteeoj += "<SundryDesc>TotalTaxAmount</SundryDesc>";
-                                casediteeoj += "<SundryCharge>0</SundryCharge>";
-                                casediteeoj += "</Sundry>";
-                                casediteeoj += "<Sundry>";
-                                casediteeoj += "<SundryCode>TotalChargedAmount</SundryCode>";
-                                casediteeoj += "<SundryDesc>TotalChargedAmount</SundryDesc>";
-                                casediteeoj += "<SundryCharge>0</SundryCharge>";
-                                casediteeoj += "</Sundry>";
-                                casediteeoj += "</Sundries>";
+                                documentHeader += "<Sundries>";
+                                documentHeader += "<Sundry>";
+                                documentHeader += "<SundryCode>TotalFeightCharge</SundryCode>";
+                                documentHeader += "<SundryDesc>TotalFeightCharge</SundryDesc>";
+                                documentHeader += "<SundryCharge>0</SundryCharge>";
+                                documentHeader += "</Sundry>";
+                                documentHeader += "<Sundry>";
+                                documentHeader += "<SundryCode>TotalSundryCharge</SundryCode>";
+                                documentHeader += "<SundryDesc>TotalSundryCharge</SundryDesc>";
+                                documentHeader += "<SundryCharge>0</SundryCharge>";
+                                documentHeader += "</Sundry>";
+                                documentHeader += "<Sundry>";
+                                documentHeader += "<SundryCode>TotalInsuranceCharge</SundryCode>";
+                                documentHeader += "<SundryDesc>TotalInsuranceCharge</SundryDesc>";
+                                documentHeader += "<SundryCharge>0</SundryCharge>";
+                                documentHeader += "</Sundry>";
+                                documentHeader += "<Sundry>";
+                                documentHeader += "<SundryCode>TotalFuelCharge</SundryCode>";
+                                documentHeader += "<SundryDesc>TotalFuelCharge</SundryDesc>";
+                                documentHeader += "<SundryCharge>0</SundryCharge>";
+                                documentHeader += "</Sundry>";
+                                documentHeader += "<Sundry>";
+                                documentHeader += "<SundryCode>TotalTaxAmount</SundryCode>";
+                                documentHeader += "<SundryDesc>TotalTaxAmount</SundryDesc>";
+                                documentHeader += "<SundryCharge>0</SundryCharge>";
+                                documentHeader += "</Sundry>";
+                                documentHeader += "<Sundry>";
+                                documentHeader += "<SundryCode>TotalChargedAmount</SundryCode>";
+                                documentHeader += "<SundryDesc>TotalChargedAmount</SundryDesc>";
+                                documentHeader += "<SundryCharge>0</SundryCharge>";
+                                documentHeader += "</Sundry>";
+                                documentHeader += "</Sundries>";
 
-                                maxXML = maxXML.Replace("<Data>", casediteeoj);
+                                maxXML = maxXML.Replace("<Data>", documentHeader);
                                 maxXML = maxXML.Replace("</Data>", "</Document>");
-                                maxXML = maxXML.Replace("<Waybill>", casediteeoj);
+                                maxXML = maxXML.Replace("<Waybill>", documentHeader);
                                 maxXML = maxXML.Replace("</Waybill>", "</Document>");
 
                                 // This appends "</Line>" before every "</Document>", including
@@ -746,11 +744,10 @@ namespace LANRITOR.BusinessLayer.Facade
                                 maxXML = maxXML.Replace("TotalInsuranceCharge", "DeclaredAmount");
                                 maxXML = maxXML.Replace("TotalFuelCharge", "TotalFuelCharge");
 
-                                string StrForNewXML = maxXML;
                                 // The POD wrapper is swapped for the captured coordinates, and
                                 // "</POD>" is then removed so the document stays balanced; after
                                 // this no POD element is left for the loop below to find.
-                                maxXML = StrForNewXML.Replace("<POD>", "<Longitude>" +strLongitude+"</Longitude><Latitude>"+strLatitude+"</Latitude>");
+                                maxXML = maxXML.Replace("<POD>", "<Longitude>" +strLongitude+"</Longitude><Latitude>"+strLatitude+"</Latitude>");
                                 maxXML = maxXML.Replace("</POD>", "");
                                  maxXML = maxXML.Replace("ReceiverName", "cPODReceivedBy"); 
                                 maxXML = maxXML.Replace("ServiceTypeCode","TypeOfShipment"); 
@@ -863,9 +860,9 @@ namespace LANRITOR.BusinessLayer.Facade
                             _FileStream = System.IO.File.Create(requestfileType);
                             try
                             {
-                                System.Text.UTF8Encoding FileStreamcreateText = new System.Text.UTF8Encoding(true);
+                                System.Text.UTF8Encoding utf8WithBom = new System.Text.UTF8Encoding(true);
                                 string[] fileType = new string[] { strTaskProfile, ":", strShipmentReference, " Response:", returnVal.ToString(), " and received on: ", System.DateTime.Now.ToString(), "\r\n" };
-                                byte[] FileStreamWrite = FileStreamcreateText.GetBytes(string.Concat(fileType));
+                                byte[] FileStreamWrite = utf8WithBom.GetBytes(string.Concat(fileType));
                                 _FileStream.Write(FileStreamWrite, 0, FileStreamWrite.Length);
                             }
                             finally
@@ -985,7 +982,7 @@ namespace LANRITOR.BusinessLayer.Facade
                     FWV7APIService fwservice = new FWV7APIService();
                     getFullBagDetails_ttParametersRow[] ttParameters = new getFullBagDetails_ttParametersRow[5];
 
-                    string retVal = "";
+                    string bagXml = "";
                     for (int i = 0; i < 5; i++)
                     {
                         getFullBagDetails_ttParametersRow parvam = new getFullBagDetails_ttParametersRow();
@@ -1022,7 +1019,7 @@ namespace LANRITOR.BusinessLayer.Facade
 
                     XmlDocument Xml = new XmlDocument();
                     Xml.XmlResolver = null;
-                     string response1 = fwservice.getFullBagDetails(FWUserName, FWPassword, ttParameters, out errorMessage, out retVal);
+                     string retVal = fwservice.getFullBagDetails(FWUserName, FWPassword, ttParameters, out errorMessage, out bagXml);
                         // The request file is written outside any local try, so a save failure
                         // lands in the outer catch and the bag lookup returns null.
                         if (string.IsNullOrEmpty(errorMessage))
@@ -1034,11 +1031,11 @@ namespace LANRITOR.BusinessLayer.Facade
 
                             XmlDocument Xml1 = new XmlDocument();
                             Xml1.XmlResolver = null;
-                            Xml1.LoadXml(retVal);
+                            Xml1.LoadXml(bagXml);
 
 
                             if (writetofile) Xml1.Save(folder + date + "req.xml");
-                            Xml.LoadXml(retVal);
+                            Xml.LoadXml(bagXml);
                         }
                         else
                         {
@@ -1076,7 +1073,7 @@ namespace LANRITOR.BusinessLayer.Facade
             string nodeName = System.Configuration.ConfigurationManager.AppSettings["nodeName"].ToString();
             string docType = "Docdel";
             string fileType = "tif";
-            string sentFlag = "";
+            string strFileSize = "";
             string strContainer = "Data";
             string name, addressline1, addressline2, suburb;
             DateTime endorsementDatetime;
@@ -1089,8 +1086,8 @@ namespace LANRITOR.BusinessLayer.Facade
             string shipmentTypeId = string.Empty;
             string TaskProfile= string.Empty;
             XmlDocument resultXmlDoc = new XmlDocument();
-            string strBarcode = System.DateTime.Now.ToString();
-            string strFolderDate = string.Empty;
+            string strStartDate = System.DateTime.Now.ToString();
+            string paramDet = string.Empty;
 
             try
             {
@@ -1190,41 +1187,41 @@ namespace LANRITOR.BusinessLayer.Facade
                     resultXmlDoc.Save(stream);
                     byte[] bytes = stream.ToArray();
 
-                    sentFlag = edocsImage.GetLength(0).ToString();
+                    strFileSize = edocsImage.GetLength(0).ToString();
 
 
 
                     #region Usage
                     long returnVal = 0;
-                     strBarcode = System.DateTime.Now.ToString();
+                     strStartDate = System.DateTime.Now.ToString();
                     eDocsFacade eDocsFacadeObj = new eDocsFacade();
                     if (TaskProfile == "BAG" || TaskProfile == "WAYBILL" || TaskProfile == "WAYBILLQTY")
                     {
-                        strFolderDate = ShipmentReference + "_" + docType + "_Signature_" + fileType + "_" + sentFlag;
+                        paramDet = ShipmentReference + "_" + docType + "_Signature_" + fileType + "_" + strFileSize;
                         // The signature image is archived first; its archive id in returnVal is
                         // passed to archiveDocument, where it is stored in the text-data index to
                         // link the POD to the signature.
-                        eDocsFacadeObj.archivePhoto(edocsImage, ShipmentReference, docType, "Signature", fileType, sentFlag, out returnVal);
-                        lookupDao.InsertServiceNotification("POD", "Manifest POD", "archivePhoto", strFolderDate, strBarcode, System.DateTime.Now.ToString(), 0);
+                        eDocsFacadeObj.archivePhoto(edocsImage, ShipmentReference, docType, "Signature", fileType, strFileSize, out returnVal);
+                        lookupDao.InsertServiceNotification("POD", "Manifest POD", "archivePhoto", paramDet, strStartDate, System.DateTime.Now.ToString(), 0);
 
-                        sentFlag = bytes.GetLength(0).ToString();
+                        strFileSize = bytes.GetLength(0).ToString();
 
                         // The record is marked only when the document archive succeeds; the
                         // signature archive result is not checked.
-                        if (eDocsFacadeObj.archiveDocument(bytes, ShipmentReference, docType, nodeName, "xml", sentFlag, returnVal))
+                        if (eDocsFacadeObj.archiveDocument(bytes, ShipmentReference, docType, nodeName, "xml", strFileSize, returnVal))
                         {
                             eDocsDatabaseObject.updateEdocsEventsByShipment(ShipmentReference);
                         }
                     }
                     else
                     {
-                        strFolderDate = waybillbarcode  + "_" + docType + "_Signature_" + fileType + "_" + sentFlag;
-                        eDocsFacadeObj.archivePhoto(edocsImage, waybillbarcode, docType, "Signature", fileType, sentFlag, out returnVal);
-                        lookupDao.InsertServiceNotification("POD", "Manifest POD", "archivePhoto", strFolderDate, strBarcode, System.DateTime.Now.ToString(), 0);
+                        paramDet = waybillbarcode  + "_" + docType + "_Signature_" + fileType + "_" + strFileSize;
+                        eDocsFacadeObj.archivePhoto(edocsImage, waybillbarcode, docType, "Signature", fileType, strFileSize, out returnVal);
+                        lookupDao.InsertServiceNotification("POD", "Manifest POD", "archivePhoto", paramDet, strStartDate, System.DateTime.Now.ToString(), 0);
 
-                        sentFlag = bytes.GetLength(0).ToString();
+                        strFileSize = bytes.GetLength(0).ToString();
                        
-                        if (eDocsFacadeObj.archiveDocument(bytes, waybillbarcode, docType, nodeName, "xml", sentFlag, returnVal))
+                        if (eDocsFacadeObj.archiveDocument(bytes, waybillbarcode, docType, nodeName, "xml", strFileSize, returnVal))
                         {
                             eDocsDatabaseObject.updateEdocsEvents(waybillbarcode);
                         }
