@@ -91,33 +91,33 @@ namespace LANRITOR.BusinessLayer.Facade
                         string response = "";
                         for (int i = 0; i < 5; i++)
                         {
-                            getFullWaybillDetails_ttParametersRow parvam = new getFullWaybillDetails_ttParametersRow();
+                            getFullWaybillDetails_ttParametersRow parameter = new getFullWaybillDetails_ttParametersRow();
                             switch (i)
                             {
                                 case 0:
-                                    parvam.ParameterName = "reference";
-                                    parvam.ParameterValue = waybillID;
-                                    ttParameters[i] = parvam;
+                                    parameter.ParameterName = "reference";
+                                    parameter.ParameterValue = waybillID;
+                                    ttParameters[i] = parameter;
                                     break;
                                 case 1:
-                                    parvam.ParameterName = "INCLUDEReferences";
-                                    parvam.ParameterValue = "YES";
-                                    ttParameters[i] = parvam;
+                                    parameter.ParameterName = "INCLUDEReferences";
+                                    parameter.ParameterValue = "YES";
+                                    ttParameters[i] = parameter;
                                     break;
                                 case 2:
-                                    parvam.ParameterName = "INCLUDETracking";
-                                    parvam.ParameterValue = "NO";
-                                    ttParameters[i] = parvam;
+                                    parameter.ParameterName = "INCLUDETracking";
+                                    parameter.ParameterValue = "NO";
+                                    ttParameters[i] = parameter;
                                     break;
                                 case 3:
-                                    parvam.ParameterName = "INCLUDEAdditional";
-                                    parvam.ParameterValue = IncludeAdditional;
-                                    ttParameters[i] = parvam;
+                                    parameter.ParameterName = "INCLUDEAdditional";
+                                    parameter.ParameterValue = IncludeAdditional;
+                                    ttParameters[i] = parameter;
                                     break;
                                 case 4:
-                                    parvam.ParameterName = "INCLUDESundries";
-                                    parvam.ParameterValue = "YES";
-                                    ttParameters[i] = parvam;
+                                    parameter.ParameterName = "INCLUDESundries";
+                                    parameter.ParameterValue = "YES";
+                                    ttParameters[i] = parameter;
                                     break;
                             }
                         }
@@ -184,25 +184,25 @@ namespace LANRITOR.BusinessLayer.Facade
                          FWV7APIService fwservice = new FWV7APIService();
                          getFullWaybillDetails_ttParametersRow[] ttParameters = new getFullWaybillDetails_ttParametersRow[4];
 
-                         getFullWaybillDetails_ttParametersRow parvam = new getFullWaybillDetails_ttParametersRow();
-                         parvam.ParameterName = "reference";
-                         parvam.ParameterValue = waybillID;
-                         ttParameters[0] = parvam;
+                         getFullWaybillDetails_ttParametersRow parameter = new getFullWaybillDetails_ttParametersRow();
+                         parameter.ParameterName = "reference";
+                         parameter.ParameterValue = waybillID;
+                         ttParameters[0] = parameter;
 
-                         getFullWaybillDetails_ttParametersRow parvam1 = new getFullWaybillDetails_ttParametersRow();
-                         parvam1.ParameterName = "INCLUDEAdditional";
-                         parvam1.ParameterValue = "NO";
-                         ttParameters[1] = parvam1;
+                         getFullWaybillDetails_ttParametersRow parameter1 = new getFullWaybillDetails_ttParametersRow();
+                         parameter1.ParameterName = "INCLUDEAdditional";
+                         parameter1.ParameterValue = "NO";
+                         ttParameters[1] = parameter1;
 
-                         getFullWaybillDetails_ttParametersRow parvam2 = new getFullWaybillDetails_ttParametersRow();
-                         parvam2.ParameterName = "INCLUDETracking";
-                         parvam2.ParameterValue = "NO";
-                         ttParameters[2] = parvam2;
+                         getFullWaybillDetails_ttParametersRow parameter2 = new getFullWaybillDetails_ttParametersRow();
+                         parameter2.ParameterName = "INCLUDETracking";
+                         parameter2.ParameterValue = "NO";
+                         ttParameters[2] = parameter2;
 
-                         getFullWaybillDetails_ttParametersRow parvam3 = new getFullWaybillDetails_ttParametersRow();
-                         parvam3.ParameterName = "INCLUDEReferences";
-                         parvam3.ParameterValue = "YES";
-                         ttParameters[3] = parvam3;
+                         getFullWaybillDetails_ttParametersRow parameter3 = new getFullWaybillDetails_ttParametersRow();
+                         parameter3.ParameterName = "INCLUDEReferences";
+                         parameter3.ParameterValue = "YES";
+                         ttParameters[3] = parameter3;
 
                          string WithAttachments = "";
                          string retVal = fwservice.getFullWaybillDetails(FWUserName, FWPassword, ttParameters, out errorMessage, out WithAttachments);
@@ -985,32 +985,32 @@ namespace LANRITOR.BusinessLayer.Facade
                     string bagXml = "";
                     for (int i = 0; i < 5; i++)
                     {
-                        getFullBagDetails_ttParametersRow parvam = new getFullBagDetails_ttParametersRow();
+                        getFullBagDetails_ttParametersRow parameter = new getFullBagDetails_ttParametersRow();
                         switch (i) {
                             case 0:
-                                parvam.ParameterName = "BagNumber";
-                                parvam.ParameterValue = shipmentRef;
-                                ttParameters[i] = parvam;
+                                parameter.ParameterName = "BagNumber";
+                                parameter.ParameterValue = shipmentRef;
+                                ttParameters[i] = parameter;
                                 break;
                             case 1:
-                                parvam.ParameterName = "INCLUDEReferences";
-                                parvam.ParameterValue = "YES";
-                                ttParameters[i] = parvam;
+                                parameter.ParameterName = "INCLUDEReferences";
+                                parameter.ParameterValue = "YES";
+                                ttParameters[i] = parameter;
                                 break;
                             case 2:
-                                parvam.ParameterName = "INCLUDETracking";
-                                parvam.ParameterValue = "NO";
-                                ttParameters[i] = parvam;
+                                parameter.ParameterName = "INCLUDETracking";
+                                parameter.ParameterValue = "NO";
+                                ttParameters[i] = parameter;
                                 break;
                             case 3:
-                                parvam.ParameterName = "INCLUDEAdditional";
-                                parvam.ParameterValue = "NO";
-                                ttParameters[i] = parvam;
+                                parameter.ParameterName = "INCLUDEAdditional";
+                                parameter.ParameterValue = "NO";
+                                ttParameters[i] = parameter;
                                 break;
                             case 4:
-                                parvam.ParameterName = "INCLUDESundries";
-                                parvam.ParameterValue = "YES";
-                                ttParameters[i] = parvam;
+                                parameter.ParameterName = "INCLUDESundries";
+                                parameter.ParameterValue = "YES";
+                                ttParameters[i] = parameter;
                                 break;
                        
                     }
