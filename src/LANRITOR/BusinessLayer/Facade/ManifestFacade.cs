@@ -3367,7 +3367,7 @@ namespace LANRITOR.BusinessLayer.Facade
             string parcelId = null;
             string parcelBarcode = null;
             string parcelDesc = null;
-            int? parcelUnitTypeId = 1;
+            int? parcelUnitTypeId = (int)Waybill_Unit_Type.Parcel;
             string parentId = null;
             int? parcelStatusId = null;
             ManifestDao manifestDao = new ManifestDao();
@@ -3377,7 +3377,7 @@ namespace LANRITOR.BusinessLayer.Facade
             {
                 isWaybillParcelRequired = Convert.ToBoolean(dr["Preload_Waybills_And_Parcels"].ToString());
                 if (isWaybillParcelRequired)
-                    parcelUnitTypeId = 3;
+                    parcelUnitTypeId = (int)Waybill_Unit_Type.Box;
             }
             for (int parcelCount = 0; parcelCount < parcelList.Count; parcelCount++)
             {
